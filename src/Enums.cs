@@ -1,0 +1,13 @@
+namespace GraphControl
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class Enums
+    {
+        public Enums()
+        {
+
+        }
+    }
+}
