@@ -585,7 +585,6 @@ namespace GraphControl
 
             _brush.Dispose();
             _pen.Dispose();
-            g.Dispose();
         }
 
         private void lineStyleCbo_DrawItem(object sender, DrawItemEventArgs e)
@@ -609,6 +608,23 @@ namespace GraphControl
             Pen _pen = new Pen(lineColor);
 
             string linestyle = cbx.Items[e.Index].ToString();
+            SetDashStyle(_pen, linestyle);
+
+            e.DrawBackground();
+            e.DrawFocusRectangle();
+
+            Graphics g = e.Graphics;
+            //画颜色条
+            g.DrawLine(_pen, new Point(e.Bounds.X + 5, e.Bounds.Y + e.Bounds.Height / 2), new Point(e.Bounds.X + e.Bounds.Width - 5, e.Bounds.Y + e.Bounds.Height / 2));
+
+            _pen.Dispose();
+        }
+
+        /// <summary>
+        /// 按线条形状名设置画笔的虚线样式，曲线的线条也由此设置
+        /// </summary>
+        internal static void SetDashStyle(Pen _pen, string linestyle)
+        {
             switch (linestyle)
             {
                 case "Solid":
@@ -636,16 +652,6 @@ namespace GraphControl
                     _pen.DashStyle = DashStyle.Dash;
                     break;
            }
-
-            e.DrawBackground();
-            e.DrawFocusRectangle();
-
-            Graphics g = e.Graphics;
-            //画颜色条
-            g.DrawLine(_pen, new Point(e.Bounds.X + 5, e.Bounds.Y + e.Bounds.Height / 2), new Point(e.Bounds.X + e.Bounds.Width - 5, e.Bounds.Y + e.Bounds.Height / 2));
-
-            _pen.Dispose();
-            g.Dispose();
         }
 
         private void markStyleCbo_DrawItem(object sender, DrawItemEventArgs e)
@@ -669,7 +675,6 @@ namespace GraphControl
             Graphics g = e.Graphics;
             //画颜色条
             DrawMark(g, new Point(e.Bounds.X + e.Bounds.Width / 2 , e.Bounds.Y + e.Bounds.Height / 2), value);
-            g.Dispose();
         }
 
         /// <summary>
@@ -1114,6 +1119,14 @@ namespace GraphControl
             {
                 markColor = Color.Black;
             }
+            DrawMark(g, thePoint, markStyle, markColor, _zoomMultiple);
+        }
+
+        /// <summary>
+        /// 以给定颜色和倍数画标记，曲线上的标记也由此画出
+        /// </summary>
+        internal static void DrawMark(Graphics g, PointF thePoint, PointStyle markStyle, Color markColor, float _zoomMultiple)
+        {
             switch (markStyle)
             {
                 case PointStyle.none:
@@ -1443,9 +1456,9 @@ namespace GraphControl
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
-            // Row i of the grid is curve i of curSetting.AllLineSetting. Rows.Count > 0 is taken
-            // to mean that a row is selected, since the grid is full-row and single-select.
-            if (dataGridView1.Rows.Count > 0)
+            // Row i of the grid is curve i of curSetting.AllLineSetting. The grid is full-row and
+            // single-select, but it also raises this event while its selection is cleared.
+            if (dataGridView1.SelectedRows.Count > 0)
             {
                 // lineIndex is set before the combos below are changed. Their change handlers then
                 // write into the newly selected curve, not into the previous one.

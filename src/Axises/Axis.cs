@@ -1073,7 +1073,7 @@ namespace GraphControl.Axises
         /// <param name="values">主刻度值数组。</param>
         /// <param name="texts">主刻度值字符串数组。</param>
         /// <param name="isShowE">字符串中是否可以包含'E'。</param>
-        protected void TextAlign(double[] values, String[] texts, bool isShowE)
+        protected virtual void TextAlign(double[] values, String[] texts, bool isShowE)
         {
             // values and texts must have the same length, one entry per major tick.
             if (values.Equals(null) || texts.Equals(null)) return;
