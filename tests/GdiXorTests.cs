@@ -6,15 +6,6 @@ namespace GraphControl.Tests
 {
     public class GdiXorTests
     {
-        private static int Count(Bitmap bitmap, Color color, Rectangle area)
-        {
-            int count = 0;
-            for (int x = area.Left; x < area.Right; x++)
-                for (int y = area.Top; y < area.Bottom; y++)
-                    if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb()) count++;
-            return count;
-        }
-
         [Fact]
         public void EachXorShapeIsDrawnInPlaceInItsPenColour()
         {
@@ -36,11 +27,11 @@ namespace GraphControl.Tests
                 Assert.Equal(Color.FromArgb(0, 255, 255).ToArgb(), bitmap.GetPixel(100, 20).ToArgb());
                 Assert.Equal(Color.FromArgb(255, 0, 127).ToArgb(), bitmap.GetPixel(100, 41).ToArgb());
                 // Dotted outlines: every other pixel of the edge; the hollow brush leaves the inside.
-                Assert.InRange(Count(bitmap, Color.FromArgb(0, 255, 0), new Rectangle(20, 60, 1, 80)), 30, 50);
-                Assert.Equal(0, Count(bitmap, Color.FromArgb(0, 255, 0), new Rectangle(22, 62, 96, 76)));
+                Assert.InRange(Ui.Count(bitmap, Color.FromArgb(0, 255, 0), new Rectangle(20, 60, 1, 80)), 30, 50);
+                Assert.Equal(0, Ui.Count(bitmap, Color.FromArgb(0, 255, 0), new Rectangle(22, 62, 96, 76)));
                 Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(150, 100).ToArgb());
-                Assert.InRange(Count(bitmap, Color.Black, new Rectangle(10, 160, 280, 1)), 120, 160);
-                Assert.InRange(Count(bitmap, Color.Black, new Rectangle(300, 10, 1, 140)), 60, 80);
+                Assert.InRange(Ui.Count(bitmap, Color.Black, new Rectangle(10, 160, 280, 1)), 120, 160);
+                Assert.InRange(Ui.Count(bitmap, Color.Black, new Rectangle(300, 10, 1, 140)), 60, 80);
                 // Focus: white cross arms, black-filled circle at the centre.
                 Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(60, 220).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(100, 260).ToArgb());

@@ -30,14 +30,6 @@ namespace GraphControl.Tests
             return bitmap;
         }
 
-        private static int Count(Bitmap bitmap, Color color, Rectangle area)
-        {
-            int count = 0;
-            for (int x = area.Left; x < area.Right; x++)
-                for (int y = area.Top; y < area.Bottom; y++)
-                    if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb()) count++;
-            return count;
-        }
 
         private static Graph NewGraph()
         {
@@ -86,18 +78,18 @@ namespace GraphControl.Tests
 
             using (Bitmap bitmap = Draw(graph))
             {
-                Assert.True(Count(bitmap, Color.Red, Plot) > 200);
-                Assert.True(Count(bitmap, Color.Blue, Plot) > 100);
-                Assert.True(Count(bitmap, Color.Green, Plot) > 100);
-                Assert.True(Count(bitmap, Color.Purple, new Rectangle(0, 0, 500, 40)) > 10);
+                Assert.True(Ui.Count(bitmap, Color.Red, Plot) > 200);
+                Assert.True(Ui.Count(bitmap, Color.Blue, Plot) > 100);
+                Assert.True(Ui.Count(bitmap, Color.Green, Plot) > 100);
+                Assert.True(Ui.Count(bitmap, Color.Purple, new Rectangle(0, 0, 500, 40)) > 10);
                 // X title below the plot, Y title on the left, Y2 title on the right.
-                Assert.True(Count(bitmap, Color.Orange, new Rectangle(80, 300, 340, 50)) > 10);
-                Assert.True(Count(bitmap, Color.Orange, new Rectangle(0, 40, 30, 255)) > 10);
-                Assert.True(Count(bitmap, Color.Orange, new Rectangle(470, 40, 30, 255)) > 10);
-                Assert.True(Count(bitmap, Color.Brown, Plot) > 10);
+                Assert.True(Ui.Count(bitmap, Color.Orange, new Rectangle(80, 300, 340, 50)) > 10);
+                Assert.True(Ui.Count(bitmap, Color.Orange, new Rectangle(0, 40, 30, 255)) > 10);
+                Assert.True(Ui.Count(bitmap, Color.Orange, new Rectangle(470, 40, 30, 255)) > 10);
+                Assert.True(Ui.Count(bitmap, Color.Brown, Plot) > 10);
                 // Tick labels of both Y axes.
-                Assert.True(Count(bitmap, Color.Black, new Rectangle(30, 40, 48, 255)) > 20);
-                Assert.True(Count(bitmap, Color.Black, new Rectangle(422, 40, 45, 255)) > 20);
+                Assert.True(Ui.Count(bitmap, Color.Black, new Rectangle(30, 40, 48, 255)) > 20);
+                Assert.True(Ui.Count(bitmap, Color.Black, new Rectangle(422, 40, 45, 255)) > 20);
             }
             Assert.Equal("E", red.Name);
             Assert.Equal(1, red.showType);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,11 +7,21 @@ using System.Windows.Forms;
 namespace GraphControl.Tests
 {
     /// <summary>
-    /// Test helpers: reach a form's controls, and answer the modal windows it opens from a timer,
+    /// Test helpers: count a bitmap's pixels, reach a form's controls, and answer the modal windows it opens from a timer,
     /// as a user would.
     /// </summary>
     static class Ui
     {
+        /// <summary>The pixels of exactly this colour in the area.</summary>
+        public static int Count(Bitmap bitmap, Color color, Rectangle area)
+        {
+            int count = 0;
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb()) count++;
+            return count;
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
