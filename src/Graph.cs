@@ -109,8 +109,10 @@ namespace GraphControl
                         continue;
                     if (!element.GetMinMaxByBound(out minX, out maxX, out minY, out maxY))
                         continue;
-                    min = found ? Math.Min(min, i == 0 ? minX : minY) : (i == 0 ? minX : minY);
-                    max = found ? Math.Max(max, i == 0 ? maxX : maxY) : (i == 0 ? maxX : maxY);
+                    double low = i == 0 ? minX : minY;
+                    double high = i == 0 ? maxX : maxY;
+                    min = found ? Math.Min(min, low) : low;
+                    max = found ? Math.Max(max, high) : high;
                     found = true;
                 }
                 if (isUseRange[i])

@@ -201,23 +201,19 @@ int LineTo(void *hdc, int x, int y)
 static void shape(void *hdc, int x1, int y1, int x2, int y2, int ellipse)
 {
     DeviceContext *dc = dc_of(hdc);
+    int (*fill)(GpGraphics, GpBrush, int, int, int, int) = ellipse ? GdipFillEllipseI : GdipFillRectangleI;
+    int (*outline)(GpGraphics, GpPen, int, int, int, int) = ellipse ? GdipDrawEllipseI : GdipDrawRectangleI;
     GpPen pen;
     GpBrush brush;
     begin_draw(hdc);
     brush = make_brush(dc);
     pen = make_pen(dc);
     if (brush) {
-        if (ellipse)
-            GdipFillEllipseI(hdc, brush, x1, y1, x2 - x1 - 1, y2 - y1 - 1);
-        else
-            GdipFillRectangleI(hdc, brush, x1, y1, x2 - x1 - 1, y2 - y1 - 1);
+        fill(hdc, brush, x1, y1, x2 - x1 - 1, y2 - y1 - 1);
         GdipDeleteBrush(brush);
     }
     if (pen) {
-        if (ellipse)
-            GdipDrawEllipseI(hdc, pen, x1, y1, x2 - x1 - 1, y2 - y1 - 1);
-        else
-            GdipDrawRectangleI(hdc, pen, x1, y1, x2 - x1 - 1, y2 - y1 - 1);
+        outline(hdc, pen, x1, y1, x2 - x1 - 1, y2 - y1 - 1);
         GdipDeletePen(pen);
     }
     end_draw(hdc);

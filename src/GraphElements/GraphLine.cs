@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using GraphControl.Interface;
 
 namespace GraphControl.GraphElements
@@ -93,39 +94,10 @@ namespace GraphControl.GraphElements
         }
 
         /// <summary>
-        /// 按坐标轴上的值读取x,y的最大和最小值，没有可用的点时返回false
+        /// 在坐标轴上有对应值的点，按坐标轴上的值
         /// </summary>
-        public override bool GetMinMaxByBound(out double minX, out double maxX, out double minY, out double maxY)
+        private void AxisPoints(List<double> xs, List<double> ys)
         {
-            minX = maxX = minY = maxY = 0.0;
-            bool found = false;
-            for (int i = 0; i < xData.Count; i++)
-            {
-                double x = AxisValue(axisX, xData[i]);
-                double y = AxisValue(axisY, yData[i]);
-                if (double.IsNaN(x) || double.IsNaN(y))
-                    continue;
-                if (!found)
-                {
-                    minX = maxX = x;
-                    minY = maxY = y;
-                    found = true;
-                    continue;
-                }
-                minX = Math.Min(minX, x);
-                maxX = Math.Max(maxX, x);
-                minY = Math.Min(minY, y);
-                maxY = Math.Max(maxY, y);
-            }
-            return found;
-        }
-
-        public override void DrawElement(Graph graph, Graphics g, bool onScreen)
-        {
-            if (!bShow || axisX == null || axisY == null)
-                return;
-            List<double> xs = new List<double>();
-            List<double> ys = new List<double>();
             for (int i = 0; i < xData.Count; i++)
             {
                 double x = AxisValue(axisX, xData[i]);
@@ -135,6 +107,33 @@ namespace GraphControl.GraphElements
                 xs.Add(x);
                 ys.Add(y);
             }
+        }
+
+        /// <summary>
+        /// 按坐标轴上的值读取x,y的最大和最小值，没有可用的点时返回false
+        /// </summary>
+        public override bool GetMinMaxByBound(out double minX, out double maxX, out double minY, out double maxY)
+        {
+            minX = maxX = minY = maxY = 0.0;
+            List<double> xs = new List<double>();
+            List<double> ys = new List<double>();
+            AxisPoints(xs, ys);
+            if (xs.Count == 0)
+                return false;
+            minX = xs.Min();
+            maxX = xs.Max();
+            minY = ys.Min();
+            maxY = ys.Max();
+            return true;
+        }
+
+        public override void DrawElement(Graph graph, Graphics g, bool onScreen)
+        {
+            if (!bShow || axisX == null || axisY == null)
+                return;
+            List<double> xs = new List<double>();
+            List<double> ys = new List<double>();
+            AxisPoints(xs, ys);
             if (xs.Count == 0)
                 return;
             List<float> devX = axisX.LogicToDev(xs);
