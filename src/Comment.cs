@@ -162,20 +162,10 @@ namespace GraphControl
             {
                 switch (c)
                 {
-                    // A line break ends the current run. A CR element follows it, and then a fresh
-                    // normal run starts.
+                    // A line break ends the current run, script or normal. A CR element follows
+                    // it, and then a fresh normal run starts.
                     case '\n':
-                        if (ele.strType != StringType.NORMAL)
-                        {
-                            if (elementList.Count > 1)
-                            {
-                                elementList.ElementAt(elementList.Count - 1).text += ele.text;
-                            }
-                        }
-                        else
-                        {
-                            elementList.Add(ele);
-                        }
+                        elementList.Add(ele);
                         ele = new Element();
                         ele.text = null;
                         ele.strType = StringType.CR;
@@ -229,18 +219,8 @@ namespace GraphControl
                 ele.text += c.ToString();
             }
 
-            // A normal run still open at the end is appended as the last element.
-            if (ele.strType == StringType.NORMAL)
-            {
-                elementList.Add(ele);
-            }
-            else
-            {
-                if (elementList.Count > 1)
-                {
-                    elementList.ElementAt(elementList.Count - 1).text += ele.text;
-                }
-            }
+            // The run still open at the end, script or normal, is appended as the last element.
+            elementList.Add(ele);
 
             // Runs opened by a marker start as "", so a marker at the very start, or two markers
             // in a row, leave empty runs. They are removed here, walking backwards so RemoveAt

@@ -135,11 +135,13 @@ namespace GraphControl
         {
             IntPtr ptr = g.GetHdc();
             SetROP2(ptr, R2_XORPEN);
-            // Uses the stock black pen under XOR mode.
+            // Uses the stock black pen under XOR mode, and the hollow brush so that only the outline
+            // is drawn. Stock objects and the device context's own are not deleted.
             IntPtr hOldPen = SelectObject(ptr, GetStockObject(BLACK_PEN));
+            IntPtr hOldBrush = SelectObject(ptr, GetStockObject(NULL_BRUSH));
             Rectangle(ptr, X1, Y1, X2, Y2);
+            SelectObject(ptr, hOldBrush);
             SelectObject(ptr, hOldPen);
-            DeleteObject(hOldPen);
             g.ReleaseHdc(ptr);
         }
         /// <summary>

@@ -1448,6 +1448,7 @@ namespace GraphControl
             // 
             // btn_Cancel
             // 
+            this.btn_Cancel.CausesValidation = false;
             this.btn_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btn_Cancel.Location = new System.Drawing.Point(317, 474);
             this.btn_Cancel.Name = "btn_Cancel";
@@ -1501,6 +1502,7 @@ namespace GraphControl
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "图形设置";
             this.Load += new System.EventHandler(this.frmGraphSetting_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGraphSetting_FormClosing);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -38,6 +38,14 @@ namespace GraphControl
             } 
         }
 
+        /// <summary>
+        /// The GUID of this graph's schemes; with no graph, the empty GUID that a new scheme has.
+        /// </summary>
+        private string GraphGuid
+        {
+            get { return graph != null ? graph.Guid : string.Empty; }
+        }
+
         List<Color> constColor = new List<Color>();
         Graph graph;
         /// <summary>
@@ -57,17 +65,19 @@ namespace GraphControl
         {
             InitializeComponent();
 
-            RefreshText();
-            InitControl();
-            InitSolutionList(null);
-
             //获取已知颜色
+            // Colours are collected before InitControl, which copies constColor into every colour
+            // combo.
             Type temp = typeof(KnownColor);
             String[] si = Enum.GetNames(temp);
             foreach (var item in si)
             {
                 constColor.Add(Color.FromName(item));
             }
+
+            RefreshText();
+            InitControl();
+            InitSolutionList(null);
         }
 
         public frmGraphSetting(Graph _graph, GraphSetting setting)
@@ -157,7 +167,7 @@ namespace GraphControl
             for (int i = 0; i < allSettings.Count; i++)
             {
                 GraphSetting g1 = allSettings[i];
-                if (g1.GUID == graph.Guid)
+                if (g1.GUID == GraphGuid)
                 {
                     isContained = true;
                 }
@@ -192,7 +202,7 @@ namespace GraphControl
             for (int i = 0; i < allSettings.Count; i++)
             {
                 GraphSetting g1 = allSettings[i];
-                if (g1.GUID != graph.Guid)
+                if (g1.GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -349,8 +359,8 @@ namespace GraphControl
             // Copies curve names by position from setting into every scheme of this graph,
             // including setting itself when it is in the list. Only as many curves as the shorter
             // list has are touched: 3 names into a scheme with 2 curves set curves 0 and 1.
-            // setting must not be null once allSettings holds a scheme for this graph.
-            if (allSettings.Count == 0)
+            // With no setting there are no names to copy.
+            if (allSettings.Count == 0 || setting == null)
             {
                 return;
             }
@@ -359,7 +369,7 @@ namespace GraphControl
             for (int i = 0; i < allSettings.Count; i++)
             {
                 GraphSetting g1 = allSettings[i];
-                if (g1.GUID != graph.Guid)
+                if (g1.GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -795,6 +805,15 @@ namespace GraphControl
 
         }
 
+        /// <summary>
+        /// A range box that holds no number keeps the focus, but the dialog still closes; what is
+        /// not applied is dropped.
+        /// </summary>
+        private void frmGraphSetting_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
         private void frmGraphSetting_Load(object sender, EventArgs e)
         {
             //初始化线条控件属性
@@ -914,6 +933,7 @@ namespace GraphControl
                 curSetting.AxisList[2].IsUseProcess = true;
                 y2Process_cbo.SelectedIndex = y2Process_cbo.Items.Count - 1;
             }
+            y2Process_chk.Checked = curSetting.AxisList[2].IsUseProcess ? true : false;
             y2Grid_chk.Checked = (curSetting.AxisList[2].IsGrid);
             y2ZeroLine_chk.Checked = (curSetting.AxisList[2].IsZeroLine);
 
@@ -947,7 +967,7 @@ namespace GraphControl
             for (int i = 0; i < allSettings.Count; i++)
             {
                 GraphSetting g1 = allSettings[i];
-                if (g1.GUID != graph.Guid)
+                if (g1.GUID != GraphGuid)
                 {
                     sourceIndex++;
                 }
@@ -971,7 +991,7 @@ namespace GraphControl
             for (int i = 0; i < allSettings.Count; i++)
             {
                 GraphSetting g1 = allSettings[i];
-                if (g1.GUID != graph.Guid)
+                if (g1.GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -1017,7 +1037,7 @@ namespace GraphControl
                 foreach (var item2 in allSettings)
                 {
                     GraphSetting g1 = item2;
-                    if (g1.GUID != graph.Guid)
+                    if (g1.GUID != GraphGuid)
                     {
                         continue;
                     } 
@@ -1039,12 +1059,12 @@ namespace GraphControl
                 return;
             }
 
-            // Takes the first scheme in the whole list that has the selected name.
+            // Takes this graph's first scheme that has the selected name.
             string tempName = solution_cbo.SelectedItem.ToString();
             int index = 0;
             for (; index < allSettings.Count; index++)
             {
-                if (allSettings[index].Name == tempName)
+                if (allSettings[index].Name == tempName && allSettings[index].GUID == GraphGuid)
                 {
                     break;
                 }
@@ -1056,7 +1076,7 @@ namespace GraphControl
             foreach (var item2 in allSettings)
             {
                 GraphSetting g1 = item2;
-                if (g1.GUID != graph.Guid)
+                if (g1.GUID != GraphGuid)
                 {
                     continue;
                 }  
@@ -1088,7 +1108,7 @@ namespace GraphControl
                 solution_cbo.Items.Clear();
                 foreach (var item2 in allSettings)
                 {
-                    if (item2.GUID != graph.Guid)
+                    if (item2.GUID != GraphGuid)
                     {
                         continue;
                     }
@@ -1342,7 +1362,7 @@ namespace GraphControl
         private void yMin_txt_Validating(object sender, CancelEventArgs e)
         {
             // Shared by all six range boxes. It parses the same way as GetCurrentSettingValues, so
-            // text accepted here also parses there.
+            // text accepted here also parses there; a box whose text does not parse keeps the focus.
             TextBox ctrl = (TextBox)sender;
             try
             {
@@ -1352,6 +1372,7 @@ namespace GraphControl
             {
                 MessageBox.Show(this,"输入字符必须为数字");
                 ctrl.Focus();
+                e.Cancel = true;
             }
  
         }
@@ -1442,7 +1463,7 @@ namespace GraphControl
             for (int i = (allSettings.Count -1); i >=0 ; i--)
             {
                 GraphSetting g1 = allSettings[i];
-                if (g1.GUID != graph.Guid)
+                if (g1.GUID != GraphGuid)
                 {
                     continue;
                 }

@@ -166,6 +166,17 @@ namespace GraphControl.Tests
                 Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(150, 100).ToArgb());
                 Assert.Equal(Color.Orange.ToArgb(), bitmap.GetPixel(150, 60).ToArgb());
             }
+
+            // The default ranks have as many colours as values: nothing is painted above the last.
+            axis = new Axis(1.236, 1.235, AxisPosition.Left);
+            axis.Delta = 0.0002;
+            axis.Scale = 5;
+            axis.IsUserRank = true;
+            using (Bitmap bitmap = DrawLeft(axis))
+            {
+                Assert.Equal(Color.Gold.ToArgb(), bitmap.GetPixel(150, 65).ToArgb());
+                Assert.True(IsWhite(bitmap.GetPixel(150, 40)));
+            }
         }
 
         [Fact]
@@ -205,6 +216,32 @@ namespace GraphControl.Tests
         }
 
         [Fact]
+        public void TimeAxisExactBoundsWithManyTicksNoSpanOrNoFit()
+        {
+            AxisDateTime axis = new AxisDateTime(AxisPosition.Bottom);
+            axis.MinValue = 5000;
+            axis.MaxValue = 5300;
+            axis.Scale = 12;
+            axis.ExactlyBoundSet();
+            Assert.Equal(13, axis.axisNameOfTime.Length);
+            Assert.Equal(new DateTime(2000, 1, 1).AddSeconds(axis.MaxValue).ToString("mm:ss"), axis.axisNameOfTime[12]);
+
+            // A range of no width is widened, and the user's point sits inside the axis.
+            axis.MinValue = 5000;
+            axis.MaxValue = 5000;
+            axis.ExactlyBoundSet();
+            Assert.InRange(axis.OffsetRate, 0, 1);
+            Assert.InRange(axis.LengthRate, 1, 2);
+
+            // Before the base time there is no fit: the labels stay those of the ticks.
+            string[] names = (string[])axis.axisNameOfTime.Clone();
+            axis.MinValue = -5000;
+            axis.MaxValue = -1000;
+            axis.ExactlyBoundSet();
+            Assert.Equal(names, axis.axisNameOfTime);
+        }
+
+        [Fact]
         public void AxisManagerSwitchesDataTypesKeepingTheDisplaySettings()
         {
             AxisManager manager = new AxisManager();
@@ -230,6 +267,10 @@ namespace GraphControl.Tests
             Font font = new Font(FontFamily.GenericSansSerif, 7);
             manager.AxisFont = font;
             Assert.All(manager.Axises, a => Assert.Same(font, a.AxisFont));
+
+            manager.IsShowY2Grid = true;
+            manager.IsShowY2Grid = false;
+            Assert.False(manager.Axises[2].IsShowGrid);
         }
 
         [Fact]
@@ -291,6 +332,13 @@ namespace GraphControl.Tests
             Assert.Equal(0.1, manager.Axises[1].OffsetRate, 9);
             Assert.Equal(0, manager.Axises[0].OffsetRate, 9);
             Assert.Equal(40, manager.Axises[0].MaxValue, 9);
+
+            // Equal Y ticks with the second Y axis turned off again fit the two axes left.
+            manager.IsUseTwoYEqualTicks = true;
+            manager.IsUseTwoYAxis = false;
+            manager.InitAxises(false);
+            manager.ExactlySetAxises();
+            Assert.Equal(2, manager.Axises.Count);
         }
     }
 }

@@ -38,8 +38,9 @@ namespace GraphControl.Tests
             // The marker of the open run is literal text; two markers in a row leave no empty run.
             Assert.Equal("NORMAL:x|SUPERSCRIPT:^2|NORMAL:y", new RunsOf("x^^2~y").Runs);
             Assert.Equal("NORMAL:x|NORMAL:y", new RunsOf("x^~y").Runs);
-            // An unclosed script at the end joins the run before it.
-            Assert.Equal("NORMAL:a|CR:|NORMAL:b2", new RunsOf("a\nb^2").Runs);
+            // A script still open at a line break or at the end is a script run of its own.
+            Assert.Equal("NORMAL:m|SUPERSCRIPT:2", new RunsOf("m^2").Runs);
+            Assert.Equal("NORMAL:x|SUBSCIPT:0|CR:|NORMAL:y", new RunsOf("x~0\ny").Runs);
         }
 
         [Fact]
@@ -112,6 +113,7 @@ namespace GraphControl.Tests
                 CommentLegend legend = new CommentLegend(false, new Font(FontFamily.GenericSansSerif, 12), Color.Black, "      red\n      blue");
                 legend.ComPointF = new PointF(10, 10);
                 legend.DrawComment(g);
+                legend.DrawLengend(g, new List<GraphLine>());
                 legend.DrawLengend(g, new List<GraphLine> { red, blue });
                 Rectangle rect = legend.ComRect;
                 int rowHeight = rect.Height / 2;

@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.Runtime.InteropServices;
 using GraphControl;
+using GraphControl.Utility.Hlp;
 using Xunit;
 
 namespace GraphControl.Tests
@@ -30,6 +32,7 @@ namespace GraphControl.Tests
                 Assert.InRange(Ui.Count(bitmap, Color.FromArgb(0, 255, 0), new Rectangle(20, 60, 1, 80)), 30, 50);
                 Assert.Equal(0, Ui.Count(bitmap, Color.FromArgb(0, 255, 0), new Rectangle(22, 62, 96, 76)));
                 Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(150, 100).ToArgb());
+                Assert.Equal(96 * 76, Ui.Count(bitmap, gray, new Rectangle(152, 62, 96, 76)));
                 Assert.InRange(Ui.Count(bitmap, Color.Black, new Rectangle(10, 160, 280, 1)), 120, 160);
                 Assert.InRange(Ui.Count(bitmap, Color.Black, new Rectangle(300, 10, 1, 140)), 60, 80);
                 // Focus: white cross arms, black-filled circle at the centre.
@@ -42,6 +45,14 @@ namespace GraphControl.Tests
                 Assert.Equal(Color.FromArgb(0, 255, 255).ToArgb(), bitmap.GetPixel(246, 221).ToArgb());
                 Assert.Equal(gray.ToArgb(), bitmap.GetPixel(258, 221).ToArgb());
             }
+        }
+
+        [Fact]
+        public void TheFileStructsHaveTheNativeLayout()
+        {
+            Assert.Equal(8, Marshal.SizeOf(typeof(GraphControl.Utility.Hlp.FILETIME)));
+            Assert.Equal(44, (int)Marshal.OffsetOf(typeof(WIN32_FIND_DATA), "cFileName"));
+            Assert.Equal(304, (int)Marshal.OffsetOf(typeof(WIN32_FIND_DATA), "cAlternate"));
         }
     }
 }

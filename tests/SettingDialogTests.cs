@@ -58,7 +58,8 @@ namespace GraphControl.Tests
         private static void SaveSchemes(Graph graph, params string[] names)
         {
             List<GraphSetting> all = new List<GraphSetting>();
-            GraphSetting other = Describe("other");
+            // The other graph's scheme has a name that this graph's schemes have too.
+            GraphSetting other = Describe("S2");
             other.GUID = "another graph";
             all.Add(other);
             foreach (string name in names)
@@ -206,7 +207,7 @@ namespace GraphControl.Tests
             schemes.SelectedIndex = 1;
             Click(form, "btnDelete");
             Assert.Equal(new object[] { "默认方案" }, schemes.Items.Cast<object>().ToArray());
-            Assert.Equal(new string[] { "other", "默认方案" }, Saved(form).ConvertAll(s => s.Name).ToArray());
+            Assert.Equal(new string[] { "another graph", graph.Guid }, Saved(form).ConvertAll(s => s.GUID).ToArray());
             form.Close();
         }
 
@@ -221,7 +222,7 @@ namespace GraphControl.Tests
                 Click(form, "btnReset");
             Assert.NotNull(asked);
             Assert.True(form.IsDisposed || !form.Visible);
-            Assert.Equal(new string[] { "other" }, Saved(form).ConvertAll(s => s.Name).ToArray());
+            Assert.Equal(new string[] { "another graph" }, Saved(form).ConvertAll(s => s.GUID).ToArray());
         }
 
         [Fact]
@@ -233,12 +234,24 @@ namespace GraphControl.Tests
             string shown = null;
             using (Ui.AnswerMessages(DialogResult.OK, text => shown = text))
             {
-                form.ValidateChildren();
-                Application.DoEvents();
+                // The box keeps the focus until it holds a number; Close still closes.
+                Assert.False(form.ValidateChildren());
+                Click(form, "btn_Cancel");
             }
             Assert.Equal("输入字符必须为数字", shown);
-            // Closing validates the boxes again.
-            Ui.Get<TextBox>(form, "yMin_txt").Text = "0";
+            Assert.True(form.IsDisposed || !form.Visible);
+        }
+
+        [Fact]
+        public void WithoutAGraphTheDialogKeepsItsDefaultScheme()
+        {
+            frmGraphSetting form = new frmGraphSetting();
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal(new object[] { "默认方案" }, Schemes(form).Items.Cast<object>().ToArray());
+            Click(form, "btn_Ok");
+            Assert.EndsWith("temp.xml", form.GraphSettingsStr);
+            Assert.Equal("默认方案", Saved(form)[0].Name);
             form.Close();
         }
 

@@ -862,6 +862,7 @@ namespace GraphControl.Axises
             }
 
             p.Dispose();
+            e.Dispose();
             //绘制数值，因为要统一格式，所以先把字符串放在一个数组中
             bool isShowE = false;
             // All labels are built first so that TextAlign can give them one shared format.
@@ -1045,16 +1046,20 @@ namespace GraphControl.Axises
                         // whatever the location is.
                         Point point = new Point((int)(location.X + 1 + mWidth * i), 15);
                         Rectangle rect = new Rectangle(point, new Size(mWidth, 20));
-                        g.FillRectangle(new SolidBrush(rankColor[i]), rect);
+                        using (SolidBrush brush = new SolidBrush(rankColor[i]))
+                            g.FillRectangle(brush, rect);
 
                     }
                     //填充里边刻度
-                    for (int i = 0; i < valueList.Count - 1; i++)
+                    // The band above the last rank value has a colour only when one more colour
+                    // than rank values is given.
+                    for (int i = 0; i < valueList.Count - 1 && i < colors.Count; i++)
                     {
                         //这里的width要减去一个坐标的宽度
                         Point point = new Point((int)(location.X + 1), (int)valueList[i + 1]);
                         Rectangle rect = new Rectangle(point, new Size((int)(width - 1), (int)(Math.Ceiling(valueList[i] - valueList[i + 1]))));
-                        g.FillRectangle(new SolidBrush(colors[i]), rect);
+                        using (SolidBrush brush = new SolidBrush(colors[i]))
+                            g.FillRectangle(brush, rect);
                     }
                 }
             }

@@ -36,8 +36,8 @@ namespace GraphControl.Axises
         private int minScale = 4;
 
         /// <summary>
-        /// Label text per major tick, indexed by tick number. Nine slots hold at most eight
-        /// intervals, so a tick count above eight overruns the array.
+        /// Label text per major tick, indexed by tick number. Each fit makes it anew with one slot
+        /// per major tick.
         /// </summary>
         public string[] axisNameOfTime = new string[9];
 
@@ -128,6 +128,10 @@ namespace GraphControl.Axises
                 {
                     return;
                 }
+                // The labels of this fit go into a new array; the old one is put back if the fit is
+                // given up below.
+                string[] oldNames = axisNameOfTime;
+                axisNameOfTime = new string[scaleAxis + 1];
                 double temp = axisMax - axisMin;
                 DateTime begin;
                 DateTime end;
@@ -232,25 +236,27 @@ namespace GraphControl.Axises
                     }
                     deltaAxis = step * yearFlag;
                 }
-                // Leaves the axis unchanged if the computed end is not after begin or falls before
-                // baseTime.
+                // Leaves the axis and its labels unchanged if the computed end is not after begin or
+                // falls before baseTime.
                 if (end < begin)
                 {
+                    axisNameOfTime = oldNames;
                     return;
                 }
                 if (end < baseTime)
                 {
+                    axisNameOfTime = oldNames;
                     return;
                 }
                 TimeSpan t1 = begin - baseTime;
                 TimeSpan t2 = end - baseTime;
                 axisMin = t1.TotalSeconds;
                 axisMax = t2.TotalSeconds;
-                // offsetRate and lengthRate give where the user's range sits inside the widened
-                // axis, as fractions of the user's span; drawing uses them to shift and scale tick
-                // positions.
-                offsetRate = (minValue - axisMin) / (maxValue - minValue);
-                lengthRate = (axisMax - axisMin) / (maxValue - minValue);
+                // offsetRate and lengthRate give where the user's range, as widened above when it
+                // has no width, sits inside the widened axis, as fractions of the user's span;
+                // drawing uses them to shift and scale tick positions.
+                offsetRate = (tempMin - axisMin) / (tempMax - tempMin);
+                lengthRate = (axisMax - axisMin) / (tempMax - tempMin);
 
                 // Reversed axes swap the bounds and negate the step so ticks run from max to min.
                 if (isReverse)
@@ -387,11 +393,12 @@ namespace GraphControl.Axises
                 }
             }
             tempAxisPen.Dispose();
+            axisPen.Dispose();
             // Reset per draw, then grown to the widest label plus tick length so the layout can
             // reserve room for labels.
             maxNumLength = 0;
-            // Labels walk the full array, including slots left from an earlier fit with more
-            // ticks; the 3 px slack keeps labels that sit right on the border.
+            // Labels walk the full array, one slot per major tick; the 3 px slack keeps labels that
+            // sit right on the border.
             for (int i = 0; i < axisNameOfTime.Length; i++)
             {
                 if ((beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX + 3 >= beginPoint.X) && (beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX - 3 <= beginPoint.X + width)
@@ -481,6 +488,7 @@ namespace GraphControl.Axises
             TimeSpan ts2;
             bool isSatisfied = true;
             CalDeltaScale(ref axisMax, ref axisMin, ref deltaAxis, ref scaleAxis);
+            axisNameOfTime = new string[scaleAxis + 1];
             // Span thresholds use the original width and only choose the label format; each tick
             // lands at begin + i·deltaAxis seconds.
             if (temp < 600)//时间末尾单位为s
@@ -598,6 +606,7 @@ namespace GraphControl.Axises
             // match the labels.
             deltaAxis = dayFlag;
             scaleAxis = count;
+            axisNameOfTime = new string[scaleAxis + 1];
             for (int i = 0; i <= scaleAxis; i++)
             {
                 axisNameOfTime[i] = tBegin.AddMinutes(i).Minute.ToString("00") + ":00";

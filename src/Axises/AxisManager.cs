@@ -144,13 +144,14 @@ namespace GraphControl.Axises
                 if (isShowY2Grid != value)
                 {
                     isShowY2Grid = value;
-                    // Hiding the second-Y grid only stores the flag. The axis at index 2 keeps
-                    // showing its grid.
+                    // Showing the second-Y grid turns on the two-axis mode; hiding it reaches the
+                    // axis at index 2 when that axis is there.
                     if (isShowY2Grid)
                     {
                         IsUseTwoYAxis = true;
-                        axises[2].IsShowGrid = value;
                     }
+                    if (isUseTwoYAxis)
+                        axises[2].IsShowGrid = value;
                 }
             }
         }
@@ -309,9 +310,8 @@ namespace GraphControl.Axises
             get { return xMinValue; }
             set
             {
-                // Giving a manual bound turns auto range off for this axis only. The IsAutoX field
-                // is not updated, so its getter can still return true.
-                axises[0].IsAuto = false;
+                // Giving a manual bound turns auto range off for this axis only.
+                IsAutoX = false;
                 axises[0].OriginSetMin = value;
                 xMinValue = value;
             }
@@ -328,7 +328,7 @@ namespace GraphControl.Axises
             get { return xMaxValue; }
             set
             {
-                axises[0].IsAuto = false;
+                IsAutoX = false;
                 axises[0].OriginSetMax = value;
                 xMaxValue = value;
             }
@@ -345,7 +345,7 @@ namespace GraphControl.Axises
             get { return yMinValue; }
             set
             {
-                axises[1].IsAuto = false;
+                IsAutoY = false;
                 axises[1].OriginSetMin = value;
                 yMinValue = value;
             }
@@ -362,7 +362,7 @@ namespace GraphControl.Axises
             get { return yMaxValue; }
             set
             {
-                axises[1].IsAuto = false;
+                IsAutoY = false;
                 axises[1].OriginSetMax = value;
                 yMaxValue = value;
             }
@@ -380,7 +380,7 @@ namespace GraphControl.Axises
             set
             {
                 IsUseTwoYAxis = true;
-                axises[2].IsAuto = false;
+                IsAutoY2 = false;
                 axises[2].OriginSetMin = value;
                 y2MinValue = value;
             }
@@ -398,7 +398,7 @@ namespace GraphControl.Axises
             set
             {
                 IsUseTwoYAxis = true;
-                axises[2].IsAuto = false;
+                IsAutoY2 = false;
                 axises[2].OriginSetMax = value;
                 y2MaxValue = value;
             }
@@ -473,11 +473,17 @@ namespace GraphControl.Axises
                     isUseTwoYAxis = value;
                     // The second Y axis is always added at the end of the list. With the list of X
                     // and Y built in the constructor, it lands at index 2. Turning the flag off
-                    // removes index 2 only while exactly three axes are present.
+                    // removes index 2 only while exactly three axes are present. A new axis takes
+                    // the second-Y colour, grid, zero line and data type stored here.
                     if (value)
                     {
                         IAxis a = new Axis(AxisPosition.Right);
+                        a.AxisColor = y2AxisColor;
+                        a.IsShowGrid = isShowY2Grid;
+                        a.IsShowZeroLine = isShowY2ZeroLine;
                         axises.Add(a);
+                        if (y2DataType != AxisDataType.DefaultData)
+                            ConfigAxisDataType(a, y2DataType, AxisPosition.Right, 2);
                     }
                     else
                     {
@@ -635,15 +641,16 @@ namespace GraphControl.Axises
             {
                 axis = new Axis(positon);
             }
-            // Only the display settings and IsAuto are carried over to the new axis object. Range
-            // values such as OriginSetMin and OriginSetMax are not copied, so a manual range has
-            // to be set again after the data type changes.
+            // The display settings, IsAuto and the manual range are carried over to the new axis
+            // object.
             axis.DataType = dataType;
             axis.IsShowGrid = originalAxis.IsShowGrid;
             axis.IsShowZeroLine = originalAxis.IsShowZeroLine;
             axis.AxisColor = originalAxis.AxisColor;
             axis.AxisFont = originalAxis.AxisFont;
             axis.IsAuto = originalAxis.IsAuto;
+            axis.OriginSetMin = originalAxis.OriginSetMin;
+            axis.OriginSetMax = originalAxis.OriginSetMax;
             // The new axis replaces the old one at the same index, so the order X, first Y, second
             // Y is kept. Code elsewhere depends on that order.
             axises.RemoveAt(index);
@@ -713,10 +720,9 @@ namespace GraphControl.Axises
                 }
 
             }
-            // This assumes a third axis exists at index 2. IsUseTwoYEqualTicks turns on
-            // IsUseTwoYAxis when it is set to true, but IsUseTwoYAxis can be turned off afterwards
-            // while this flag stays on.
-            if (isUseTwoYEqualTicks)
+            // The third axis at index 2 is there only while IsUseTwoYAxis is on, which can be
+            // turned off after IsUseTwoYEqualTicks turned it on.
+            if (isUseTwoYEqualTicks && isUseTwoYAxis)
             {
                 int del_y1 = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
                 int del_y2 = (int)Math.Abs(axises[2].MaxValue - axises[2].MinValue);
@@ -801,7 +807,7 @@ namespace GraphControl.Axises
             // This repeats the dual-Y matching from InitAxises so that exact bounds and auto
             // bounds can still share one tick step. It runs after the per-axis set-up above, so it
             // overrides that result.
-            if (isUseTwoYEqualTicks)
+            if (isUseTwoYEqualTicks && isUseTwoYAxis)
             {
                 int del_y1 = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
                 int del_y2 = (int)Math.Abs(axises[2].MaxValue - axises[2].MinValue);

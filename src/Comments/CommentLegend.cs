@@ -17,11 +17,13 @@ namespace GraphControl.Comments
         }
 
         /// <summary>
-        /// Row height is comRect.Height divided by displayLines.Count, so an empty list divides by
-        /// zero. Rows keep their slot even when a line is skipped, so hidden lines leave gaps.
+        /// Row height is comRect.Height divided by displayLines.Count; an empty list draws nothing.
+        /// Rows keep their slot even when a line is skipped, so hidden lines leave gaps.
         /// </summary>
         public void DrawLengend(Graphics g,List<GraphLine> displayLines)
         {
+            if (displayLines.Count == 0)
+                return;
             float fscale = 0.75f;
             string[] strText = text.Split('\n');
             // Integer division: a 100-pixel rect with 3 lines gives rows 33 pixels high, leaving 1
@@ -56,7 +58,7 @@ namespace GraphControl.Comments
                         case PointStyle.square_empty://空心方
                             // Hollow shapes are filled white first so the line under the marker
                             // does not show through the outline.
-                            g.FillRectangle(Brushes.White, rect.Left + rect.Width / 2 - 4f * fscale, rect.Top + rect.Height / 2 - 4f*fscale, 8f*fscale, 9f*fscale);
+                            g.FillRectangle(Brushes.White, rect.Left + rect.Width / 2 - 4f * fscale, rect.Top + rect.Height / 2 - 5f*fscale, 8f*fscale, 9f*fscale);
                             g.DrawRectangle(penMark, rect.Left + rect.Width / 2 - 4f*fscale, rect.Top + rect.Height / 2 - 5f*fscale, 8f*fscale, 9f*fscale);
                             break;
                         case PointStyle.square_filled://实心方

@@ -8,9 +8,9 @@ namespace GraphControl.Utility.Hlp
     public struct FILETIME
     {
         /// <summary>
-        /// Each half is Int64, so the struct occupies sixteen bytes.
+        /// Each half is a 32-bit DWORD, as in the native struct of eight bytes.
         /// </summary>
-        public Int64 dwLowDateTime;
-        public Int64 dwHighDateTime;
+        public UInt32 dwLowDateTime;
+        public UInt32 dwHighDateTime;
     }
 }

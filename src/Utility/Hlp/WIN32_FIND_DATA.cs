@@ -7,21 +7,21 @@ namespace GraphControl.Utility.Hlp
     /// </summary>
     public struct WIN32_FIND_DATA
     {
-        public Int64 dwFileAttributes;
+        public UInt32 dwFileAttributes;
         public FILETIME ftCreationTime;
         public FILETIME ftLastAccessTime;
         public FILETIME ftLastWriteTime;
-        public Int64 nFileSizeHigh;
-        public Int64 nFileSizeLow;
-        public Int64 dwReserved0;
-        public Int64 dwReserved1;
+        public UInt32 nFileSizeHigh;
+        public UInt32 nFileSizeLow;
+        public UInt32 dwReserved0;
+        public UInt32 dwReserved1;
 
         /// <summary>
-        /// ByValTStr with SizeConst 256 marshals the name as an inline buffer of 256 characters,
-        /// and longer names are cut off.
+        /// ByValTStr with SizeConst 260 marshals the name as an inline buffer of MAX_PATH (260)
+        /// characters, as the native struct holds it.
         /// </summary>
         [System.Runtime.InteropServices.MarshalAs
-        (System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 256)]
+        (System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 260)]
         public string cFileName;
 
         /// <summary>
