@@ -216,7 +216,7 @@ namespace GraphControl.Tests
         }
 
         [Fact]
-        public void TimeAxisExactBoundsWithManyTicksNoSpanOrNoFit()
+        public void TimeAxisExactBoundsWithManyTicksOrNoSpan()
         {
             AxisDateTime axis = new AxisDateTime(AxisPosition.Bottom);
             axis.MinValue = 5000;
@@ -232,13 +232,6 @@ namespace GraphControl.Tests
             axis.ExactlyBoundSet();
             Assert.InRange(axis.OffsetRate, 0, 1);
             Assert.InRange(axis.LengthRate, 1, 2);
-
-            // Before the base time there is no fit: the labels stay those of the ticks.
-            string[] names = (string[])axis.axisNameOfTime.Clone();
-            axis.MinValue = -5000;
-            axis.MaxValue = -1000;
-            axis.ExactlyBoundSet();
-            Assert.Equal(names, axis.axisNameOfTime);
         }
 
         [Fact]

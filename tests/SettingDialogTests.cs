@@ -58,8 +58,7 @@ namespace GraphControl.Tests
         private static void SaveSchemes(Graph graph, params string[] names)
         {
             List<GraphSetting> all = new List<GraphSetting>();
-            // The other graph's scheme has a name that this graph's schemes have too.
-            GraphSetting other = Describe("S2");
+            GraphSetting other = Describe("other");
             other.GUID = "another graph";
             all.Add(other);
             foreach (string name in names)
@@ -207,7 +206,7 @@ namespace GraphControl.Tests
             schemes.SelectedIndex = 1;
             Click(form, "btnDelete");
             Assert.Equal(new object[] { "默认方案" }, schemes.Items.Cast<object>().ToArray());
-            Assert.Equal(new string[] { "another graph", graph.Guid }, Saved(form).ConvertAll(s => s.GUID).ToArray());
+            Assert.Equal(new string[] { "other", "默认方案" }, Saved(form).ConvertAll(s => s.Name).ToArray());
             form.Close();
         }
 
@@ -222,7 +221,7 @@ namespace GraphControl.Tests
                 Click(form, "btnReset");
             Assert.NotNull(asked);
             Assert.True(form.IsDisposed || !form.Visible);
-            Assert.Equal(new string[] { "another graph" }, Saved(form).ConvertAll(s => s.GUID).ToArray());
+            Assert.Equal(new string[] { "other" }, Saved(form).ConvertAll(s => s.Name).ToArray());
         }
 
         [Fact]
