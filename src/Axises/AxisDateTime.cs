@@ -23,15 +23,12 @@ namespace GraphControl.Axises
         /// <summary>
         /// Used as a 10% margin and as the half-width given to a zero-width range at zero.
         /// </summary>
-        private const double dValue = 0.1;
+        private const double marginRate = 0.1;
         /// <summary>
         /// Step multiplier in ExactlyBoundSet; 10% extra span so the rounded-up ticks still cover
         /// the data.
         /// </summary>
-        private const double fValue = 1.1;
-        private const int limitFlag = 10;
-        private const float addPercent = 0.5f;
-        private const double perUnit = 0.5;
+        private const double spanRate = 1.1;
 
         private int minScale = 4;
 
@@ -111,8 +108,8 @@ namespace GraphControl.Axises
                 {
                     if (axisMax == 0)
                     {
-                        axisMax = dValue;
-                        axisMin = -dValue;
+                        axisMax = marginRate;
+                        axisMin = -marginRate;
                     }
                     else
                     {
@@ -140,8 +137,8 @@ namespace GraphControl.Axises
                 // s.
                 if (temp < 600)//时间末尾单位为s
                 {
-                    double step = Math.Ceiling(temp * fValue / scaleAxis);
-                    double distance = dValue * temp;
+                    double step = Math.Ceiling(temp * spanRate / scaleAxis);
+                    double distance = marginRate * temp;
                     begin = baseTime.AddSeconds(axisMin);
                     int delay = (int)Math.Round(distance / 2);
                     begin = begin.AddSeconds(-1 * delay);
@@ -155,9 +152,9 @@ namespace GraphControl.Axises
                 }
                 else if (temp < 36000)
                 {
-                    double step = Math.Ceiling(temp * fValue / (scaleAxis * minuteFlag));
+                    double step = Math.Ceiling(temp * spanRate / (scaleAxis * minuteFlag));
                     begin = baseTime.AddSeconds(axisMin);
-                    double distance = (dValue * temp - begin.Second) / minuteFlag;
+                    double distance = (marginRate * temp - begin.Second) / minuteFlag;
                     int delay = begin.Second + (int)(Math.Round(distance / 2) * minuteFlag);
                     begin = begin.AddSeconds(-1 * delay);
                     end = begin.AddMinutes(step * scaleAxis);
@@ -170,9 +167,9 @@ namespace GraphControl.Axises
                 }
                 else if (temp < 864000)
                 {
-                    double step = Math.Ceiling(temp * fValue / (scaleAxis * hourFlag));
+                    double step = Math.Ceiling(temp * spanRate / (scaleAxis * hourFlag));
                     begin = baseTime.AddSeconds(axisMin);
-                    double distance = (dValue * temp - begin.Minute * 60 - begin.Second) / hourFlag;
+                    double distance = (marginRate * temp - begin.Minute * 60 - begin.Second) / hourFlag;
                     int delay = begin.Minute * 60 + begin.Second + (int)(Math.Round(distance / 2) * hourFlag);
                     begin = begin.AddSeconds(-1 * delay);
                     end = begin.AddHours(step * scaleAxis);
@@ -195,9 +192,9 @@ namespace GraphControl.Axises
                 }
                 else if (temp < 25920000)
                 {
-                    double step = Math.Ceiling(temp * fValue / (scaleAxis * dayFlag));
+                    double step = Math.Ceiling(temp * spanRate / (scaleAxis * dayFlag));
                     begin = baseTime.AddSeconds(axisMin);
-                    double distance = (dValue * temp - begin.Hour * 3600 - begin.Minute * 60 - begin.Second) / dayFlag;
+                    double distance = (marginRate * temp - begin.Hour * 3600 - begin.Minute * 60 - begin.Second) / dayFlag;
                     int delay = begin.Hour * 3600 + begin.Minute * 60 + begin.Second + (int)(Math.Round(distance / 2) * dayFlag);
                     begin = begin.AddSeconds(-1 * delay);
                     end = begin.AddDays(step * scaleAxis);
@@ -210,9 +207,9 @@ namespace GraphControl.Axises
                 }
                 else if (temp < 315360000)
                 {
-                    double step = Math.Ceiling(temp * fValue / (scaleAxis * monthFlag));
+                    double step = Math.Ceiling(temp * spanRate / (scaleAxis * monthFlag));
                     begin = baseTime.AddSeconds(axisMin);
-                    double distance = (dValue * temp - begin.Day * 24 * 3600 - begin.Hour * 3600 - begin.Minute * 60 - begin.Second) / monthFlag;
+                    double distance = (marginRate * temp - begin.Day * 24 * 3600 - begin.Hour * 3600 - begin.Minute * 60 - begin.Second) / monthFlag;
                     int delay = begin.Day * 24 * 3600 + begin.Hour * 3600 + begin.Minute * 60 + begin.Second + (int)(Math.Round(distance / 2) * monthFlag);
                     begin = begin.AddSeconds(-1 * delay);
                     end = begin.AddMonths((int)(step * scaleAxis));
@@ -225,9 +222,9 @@ namespace GraphControl.Axises
                 }
                 else
                 {
-                    double step = Math.Ceiling(temp * fValue / (scaleAxis * yearFlag));
+                    double step = Math.Ceiling(temp * spanRate / (scaleAxis * yearFlag));
                     DateTime temBegin = baseTime.AddSeconds(axisMin);
-                    begin = baseTime.AddYears(temBegin.Year - 2000);
+                    begin = baseTime.AddYears(temBegin.Year - baseTime.Year);
                     end = begin.AddYears((int)(step * scaleAxis));
                     for (double i = 0; i <= step * scaleAxis; i += step)
                     {
@@ -283,9 +280,9 @@ namespace GraphControl.Axises
         /// </summary>
         public override void DrawTicksAndNum(Point location, int width, int height, Graphics g, int length, bool onScreen)
         {
-            Pen axisPen = new Pen(Color.SlateGray, 0.5f);
-            axisPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
-            axisPen.DashPattern = new float[] { 1, 3, 1, 3 };
+            Pen gridPen = new Pen(Color.SlateGray, 0.5f);
+            gridPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
+            gridPen.DashPattern = new float[] { 1, 3, 1, 3 };
             // Tick length is capped at 6 px and shrinks with short axes, e.g. 150 px gives 5.
             if (length > 200)
             {
@@ -298,7 +295,7 @@ namespace GraphControl.Axises
             this.smallGridLength = this.bigGridLength / 2;
             // Pixel gap between major ticks; lengthRate stretches it when the axis is wider than
             // the user's range.
-            float dif = (float)(length * lengthRate / scale);
+            float interval = (float)(length * lengthRate / scale);
 
 
             switch (position)
@@ -308,7 +305,7 @@ namespace GraphControl.Axises
                     // labels centred horizontally under each tick.
                     locationInfo.beginOffsetX = -1 * (float)(offsetRate * width);
                     locationInfo.beginOffsetY = height;
-                    locationInfo.moveX = dif;
+                    locationInfo.moveX = interval;
                     locationInfo.moveY = 0;
                     locationInfo.tickX = 0;
                     locationInfo.tickY = -1 * bigGridLength;
@@ -324,7 +321,7 @@ namespace GraphControl.Axises
                     locationInfo.beginOffsetX = 0;
                     locationInfo.beginOffsetY = height + (float)(offsetRate * height);
                     locationInfo.moveX = 0;
-                    locationInfo.moveY = -1 * dif;
+                    locationInfo.moveY = -1 * interval;
                     locationInfo.tickX = bigGridLength;
                     locationInfo.tickY = 0;
                     locationInfo.gridEndX = width;
@@ -339,7 +336,7 @@ namespace GraphControl.Axises
                     locationInfo.beginOffsetX = width;
                     locationInfo.beginOffsetY = height + (float)(offsetRate * height);
                     locationInfo.moveX = 0;
-                    locationInfo.moveY = -1 * dif;
+                    locationInfo.moveY = -1 * interval;
                     locationInfo.tickX = -1 * bigGridLength;
                     locationInfo.tickY = 0;
                     locationInfo.gridEndX = -1 * width;
@@ -353,7 +350,7 @@ namespace GraphControl.Axises
 
             }
             this.beginPoint = new Point(location.X, location.Y);
-            Pen tempAxisPen = new Pen(axisColor);
+            Pen axisPen = new Pen(axisColor);
             for (int i = 0; i <= scale; i++)
             {
                 // End ticks are skipped because they coincide with the plot border.
@@ -364,12 +361,12 @@ namespace GraphControl.Axises
                     {
                         if (isShowGrid)
                         {
-                            g.DrawLine(axisPen, beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX,
+                            g.DrawLine(gridPen, beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX,
                                 beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY,
                                 beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX + locationInfo.gridEndX,
                                 beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY + locationInfo.gridEndY);
                         }
-                        g.DrawLine(tempAxisPen, beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX,
+                        g.DrawLine(axisPen, beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX,
                             beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY,
                             beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX + locationInfo.tickX,
                             beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY + locationInfo.tickY);
@@ -386,14 +383,14 @@ namespace GraphControl.Axises
                 if ((beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2 >= beginPoint.X) && (beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2 <= beginPoint.X + width)
                                             && (beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2 >= beginPoint.Y) && (beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2 <= beginPoint.Y + height))
                 {
-                    g.DrawLine(tempAxisPen, beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2,
+                    g.DrawLine(axisPen, beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2,
                         beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2,
                         beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2 + locationInfo.tickX / 2,
                         beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2 + locationInfo.tickY / 2);
                 }
             }
-            tempAxisPen.Dispose();
             axisPen.Dispose();
+            gridPen.Dispose();
             // Reset per draw, then grown to the widest label plus tick length so the layout can
             // reserve room for labels.
             maxNumLength = 0;
@@ -439,9 +436,6 @@ namespace GraphControl.Axises
         /// </summary>
         private void AutoBoundOfTime(ref double axisMax, ref double axisMin, ref double deltaAxis, ref int scaleAxis)
         {
-            double temMax = axisMax;
-            double temMin = axisMin;
-
             if (axisMax < axisMin)
             {
                 return;
@@ -476,17 +470,13 @@ namespace GraphControl.Axises
             DateTime eachTime = DateTime.MaxValue;
 
 
-            int step = 0;
-            double delay = 0;
             double distance = 0;
 
 
-            int maxMainCount = this.maxMainCount;
             // Starts from the largest tick count allowed; CalDeltaScale may reduce it.
             scaleAxis = this.maxMainCount;
             TimeSpan ts1;
             TimeSpan ts2;
-            bool isSatisfied = true;
             CalDeltaScale(ref axisMax, ref axisMin, ref deltaAxis, ref scaleAxis);
             axisNameOfTime = new string[scaleAxis + 1];
             // Span thresholds use the original width and only choose the label format; each tick
