@@ -664,12 +664,12 @@ namespace GraphControl.Axises
             double minTemp = minValue;
             double deltaTemp = delta;
             int scaleTemp = scale;
-            double sc = ConvertDouble(maxTemp - minTemp, 11);
+            double span = ConvertDouble(maxTemp - minTemp, 11);
             if (scaleTemp >= 1)
             {
                 // If the range already fits the current step exactly, nothing is changed,
                 // including offsetRate and lengthRate.
-                if (Math.Abs(sc / deltaTemp - scaleTemp) < 1.0e-10)
+                if (Math.Abs(span / deltaTemp - scaleTemp) < 1.0e-10)
                 {
                     return;
                 }
@@ -750,9 +750,9 @@ namespace GraphControl.Axises
 
         public virtual void DrawTicksAndNum(Point location, int width, int height, Graphics g, int length, bool onScreen)
         {
-            Pen e = new Pen(Color.SlateGray, 0.5f);
-            e.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
-            e.DashPattern = new float[] { 1f, 3f, 1f, 3f };
+            Pen gridPen = new Pen(Color.SlateGray, 0.5f);
+            gridPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
+            gridPen.DashPattern = new float[] { 1f, 3f, 1f, 3f };
             // The tick length scales with the axis length up to 6 pixels; for example, a 150-pixel
             // axis gets 5-pixel major ticks and 2-pixel minor ticks.
             if (length > 200) bigGridLength = 6; else bigGridLength = (length) / 30;
@@ -760,7 +760,7 @@ namespace GraphControl.Axises
 
             // The pixel spacing between major ticks is the stretched axis length divided by the
             // number of steps; scale must be nonzero.
-            float m_interval = (float)(length * lengthRate /
+            float interval = (float)(length * lengthRate /
                 scale);
 
             switch (position)
@@ -770,7 +770,7 @@ namespace GraphControl.Axises
                     // that starts below the requested minimum begins off-screen.
                     locationInfo.beginOffsetX = (float)(-1.0 * offsetRate * width);
                     locationInfo.beginOffsetY = height;
-                    locationInfo.moveX = m_interval;
+                    locationInfo.moveX = interval;
                     locationInfo.moveY = 0;
                     locationInfo.tickX = 0;
                     locationInfo.tickY = -1 * bigGridLength;
@@ -786,7 +786,7 @@ namespace GraphControl.Axises
                     // and ticks climb with a negative moveY.
                     locationInfo.beginOffsetY = height + (float)(offsetRate * height);
                     locationInfo.moveX = 0;
-                    locationInfo.moveY = -1.0f * m_interval;
+                    locationInfo.moveY = -1.0f * interval;
                     locationInfo.tickX = bigGridLength;
                     locationInfo.tickY = 0;
                     locationInfo.gridEndX = width;
@@ -799,7 +799,7 @@ namespace GraphControl.Axises
                     locationInfo.beginOffsetX = width;
                     locationInfo.beginOffsetY = height + (float)(offsetRate * height);
                     locationInfo.moveX = 0;
-                    locationInfo.moveY = -1.0f * m_interval;
+                    locationInfo.moveY = -1.0f * interval;
                     locationInfo.tickX = -1 * bigGridLength;
                     locationInfo.tickY = 0;
                     locationInfo.gridEndX = -1 * width;
@@ -812,7 +812,7 @@ namespace GraphControl.Axises
                 //绘制主刻度
             }
             beginPoint = new Point(location.X, location.Y);
-            Pen p = new Pen(axisColor);
+            Pen axisPen = new Pen(axisColor);
             // The first and last major ticks are skipped, since they fall on the plot border; the
             // remaining ones are drawn only while they lie inside the plot rectangle.
             for (int i = 0; i <= scale; i++)
@@ -827,14 +827,14 @@ namespace GraphControl.Axises
                     {
                         if (isShowGrid)
                         {
-                            g.DrawLine(e,
+                            g.DrawLine(gridPen,
                                     beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX,
                                     beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY,
                                     beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX + locationInfo.gridEndX,
                                     beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY + locationInfo.gridEndY
                                     );
                         }
-                        g.DrawLine(p,
+                        g.DrawLine(axisPen,
                                 beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX,
                                 beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY,
                                 beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX + locationInfo.tickX,
@@ -852,7 +852,7 @@ namespace GraphControl.Axises
                         beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2 >= beginPoint.Y &&
                         beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2 <= beginPoint.Y + height)
                 {
-                    g.DrawLine(p,
+                    g.DrawLine(axisPen,
                                 beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2,
                                 beginPoint.Y + locationInfo.beginOffsetY + i * locationInfo.moveY / 2,
                                 beginPoint.X + locationInfo.beginOffsetX + i * locationInfo.moveX / 2 + locationInfo.tickX / 2,
@@ -861,8 +861,8 @@ namespace GraphControl.Axises
 
             }
 
-            p.Dispose();
-            e.Dispose();
+            axisPen.Dispose();
+            gridPen.Dispose();
             //绘制数值，因为要统一格式，所以先把字符串放在一个数组中
             bool isShowE = false;
             // All labels are built first so that TextAlign can give them one shared format.
@@ -935,7 +935,7 @@ namespace GraphControl.Axises
                         beginPoint.Y + locationInfo.beginOffsetY + zeroIndex * locationInfo.moveY <= beginPoint.Y + height)
                     {
                         g.DrawLine(
-                            System.Drawing.Pens.Black,
+                            Pens.Black,
                              beginPoint.X + locationInfo.beginOffsetX + locationInfo.moveX * zeroIndex,
                              beginPoint.Y + locationInfo.beginOffsetY + locationInfo.moveY * zeroIndex,
                              beginPoint.X + locationInfo.beginOffsetX + locationInfo.moveX * zeroIndex + locationInfo.gridEndX,
@@ -968,7 +968,7 @@ namespace GraphControl.Axises
                         bigGridLength = (length) / 30;
                     smallGridLength = bigGridLength / 2;
 
-                    float m_interval = (float)(length * lengthRate /
+                    float interval = (float)(length * lengthRate /
                         scale);
 
                     switch (position)
@@ -976,7 +976,7 @@ namespace GraphControl.Axises
                         case AxisPosition.Bottom:
                             locationInfo.beginOffsetX = (float)(-1.0 * offsetRate * width);
                             locationInfo.beginOffsetY = height;
-                            locationInfo.moveX = m_interval;
+                            locationInfo.moveX = interval;
                             locationInfo.moveY = 0;
                             locationInfo.tickX = 0;
                             locationInfo.tickY = -1 * bigGridLength;
@@ -990,7 +990,7 @@ namespace GraphControl.Axises
                             locationInfo.beginOffsetX = 0;
                             locationInfo.beginOffsetY = height + (float)(offsetRate * height);
                             locationInfo.moveX = 0;
-                            locationInfo.moveY = -1.0f * m_interval;
+                            locationInfo.moveY = -1.0f * interval;
                             locationInfo.tickX = bigGridLength;
                             locationInfo.tickY = 0;
                             locationInfo.gridEndX = width;
@@ -1003,7 +1003,7 @@ namespace GraphControl.Axises
                             locationInfo.beginOffsetX = width;
                             locationInfo.beginOffsetY = height + (float)(offsetRate * height);
                             locationInfo.moveX = 0;
-                            locationInfo.moveY = -1.0f * m_interval;
+                            locationInfo.moveY = -1.0f * interval;
                             locationInfo.tickX = -1 * bigGridLength;
                             locationInfo.tickY = 0;
                             locationInfo.gridEndX = -1 * width;
@@ -1038,14 +1038,14 @@ namespace GraphControl.Axises
                     }
                     valueList.Add(location.Y);
                     //绘制所有画笔,上部
-                    int mWidth = width / rankColor.Length;
+                    int legendWidth = width / rankColor.Length;
                     //填充上部刻度；
                     for (int i = 0; i < rankColor.Length; i++)
                     {
                         // The legend sits at a fixed y of 15 pixels and is 20 pixels tall,
                         // whatever the location is.
-                        Point point = new Point((int)(location.X + 1 + mWidth * i), 15);
-                        Rectangle rect = new Rectangle(point, new Size(mWidth, 20));
+                        Point point = new Point(location.X + 1 + legendWidth * i, 15);
+                        Rectangle rect = new Rectangle(point, new Size(legendWidth, 20));
                         using (SolidBrush brush = new SolidBrush(rankColor[i]))
                             g.FillRectangle(brush, rect);
 
@@ -1056,8 +1056,8 @@ namespace GraphControl.Axises
                     for (int i = 0; i < valueList.Count - 1 && i < colors.Count; i++)
                     {
                         //这里的width要减去一个坐标的宽度
-                        Point point = new Point((int)(location.X + 1), (int)valueList[i + 1]);
-                        Rectangle rect = new Rectangle(point, new Size((int)(width - 1), (int)(Math.Ceiling(valueList[i] - valueList[i + 1]))));
+                        Point point = new Point(location.X + 1, (int)valueList[i + 1]);
+                        Rectangle rect = new Rectangle(point, new Size(width - 1, (int)Math.Ceiling(valueList[i] - valueList[i + 1])));
                         using (SolidBrush brush = new SolidBrush(colors[i]))
                             g.FillRectangle(brush, rect);
                     }
@@ -1296,12 +1296,12 @@ namespace GraphControl.Axises
             // If the current step already divides the span into exactly scaleAxis steps, the range
             // is left as it is, so a range that has already been tidied stays stable across
             // repeated calls.
-            double sc = ConvertDouble(axisMax - axisMin, 11);
+            double span = ConvertDouble(axisMax - axisMin, 11);
             if (scaleAxis >= 1)
             {
                 // deltaAxis must be nonzero here; when it is zero, the division gives Infinity or
                 // NaN and the early return is skipped.
-                if (Math.Abs(sc / deltaAxis - scaleAxis) < 1.0e-10)
+                if (Math.Abs(span / deltaAxis - scaleAxis) < 1.0e-10)
                 {
                     return;
                 }
@@ -1529,23 +1529,23 @@ namespace GraphControl.Axises
             }
             // The clamp is anchored at beginPoint.Y for vertical axes and at beginPoint.X for
             // horizontal ones, matching the direction DirectTransform uses.
-            int result0 = locationInfo.moveX == 0f ? beginPoint.Y : beginPoint.X;
-            double aa = DirectTransform(value[0]);
-            PointModified(ref aa, result0);
-            result.Add((float)aa);
-            double a;
+            int origin = locationInfo.moveX == 0f ? beginPoint.Y : beginPoint.X;
+            double first = DirectTransform(value[0]);
+            PointModified(ref first, origin);
+            result.Add((float)first);
+            double pixel;
             // The first and last values are converted outside this loop, so a single-element list
             // gets the same value added twice and returns two points.
             for (int i = 1; i < value.Count - 1; i++)
             {
-                a = DirectTransform(value[i]);
+                pixel = DirectTransform(value[i]);
 
-                PointModified(ref a, result0);
-                result.Add((float)a);
+                PointModified(ref pixel, origin);
+                result.Add((float)pixel);
             }
-            double aaa9 = DirectTransform(value[value.Count - 1]);
-            PointModified(ref aaa9, result0);
-            result.Add((float)aaa9);
+            double last = DirectTransform(value[value.Count - 1]);
+            PointModified(ref last, origin);
+            result.Add((float)last);
             return result;
         }
 
@@ -1623,10 +1623,10 @@ namespace GraphControl.Axises
         /// <returns></returns>
         public float LogicToDev(double value)
         {
-            int result = locationInfo.moveX == 0f ? beginPoint.Y : beginPoint.X;
-            double aaa = DirectTransform(value);
-            PointModified(ref aaa, result);
-            return (float)aaa;
+            int origin = locationInfo.moveX == 0f ? beginPoint.Y : beginPoint.X;
+            double pixel = DirectTransform(value);
+            PointModified(ref pixel, origin);
+            return (float)pixel;
         }
         /// <summary>
         /// 设备坐标转逻辑坐标
