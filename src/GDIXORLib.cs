@@ -77,28 +77,28 @@ namespace GraphControl
         {
             // GDI is called on the raw device context. ReleaseHdc must follow before the Graphics
             // is used again.
-            IntPtr ptr = g.GetHdc();
+            IntPtr hdc = g.GetHdc();
             if (bComment)  
             {
                 // The outline is drawn twice, once with a black pen and once with a green pen. XOR
                 // with black leaves pixels unchanged, so the visible dotted outline comes from the
                 // green pass.
                 IntPtr hPenBkgd = CreatePen(DotPen, 1, RGB(0, 255, 0));
-                IntPtr hPenLine = CreatePen(DotPen, 1, BLACK_PEN);
+                IntPtr hPenLine = CreatePen(DotPen, 1, RGB(0, 0, 0));
 
-                SetROP2(ptr, R2_XORPEN);
-                IntPtr hPenOld = SelectObject(ptr, hPenLine);
+                SetROP2(hdc, R2_XORPEN);
+                IntPtr hPenOld = SelectObject(hdc, hPenLine);
                 // The hollow brush keeps the inside of the rectangle from being XORed.
-                IntPtr hBrushOld = SelectObject(ptr, GetStockObject(NULL_BRUSH));
-                Rectangle(ptr, X1, Y1, X2, Y2);
+                IntPtr hBrushOld = SelectObject(hdc, GetStockObject(NULL_BRUSH));
+                Rectangle(hdc, X1, Y1, X2, Y2);
 
-                SelectObject(ptr, hPenBkgd);
-                Rectangle(ptr, X1, Y1, X2, Y2);
+                SelectObject(hdc, hPenBkgd);
+                Rectangle(hdc, X1, Y1, X2, Y2);
 
                 // The previous objects are put back before the created pens are deleted. A pen
                 // still selected into a device context cannot be deleted.
-                SelectObject(ptr, hBrushOld);
-                SelectObject(ptr, hPenOld);
+                SelectObject(hdc, hBrushOld);
+                SelectObject(hdc, hPenOld);
 
                 DeleteObject(hPenLine);
                 DeleteObject(hPenBkgd);
@@ -106,20 +106,20 @@ namespace GraphControl
             }
             else
             {
-                IntPtr hPenLine = CreatePen(DotPen, 1, BLACK_PEN);
+                IntPtr hPenLine = CreatePen(DotPen, 1, RGB(0, 0, 0));
 
-                SetROP2(ptr, R2_XORPEN);
-                IntPtr hPenOld = SelectObject(ptr, hPenLine);
-                IntPtr hBrushOld = SelectObject(ptr, GetStockObject(NULL_BRUSH));
-                Rectangle(ptr, X1, Y1, X2, Y2);
+                SetROP2(hdc, R2_XORPEN);
+                IntPtr hPenOld = SelectObject(hdc, hPenLine);
+                IntPtr hBrushOld = SelectObject(hdc, GetStockObject(NULL_BRUSH));
+                Rectangle(hdc, X1, Y1, X2, Y2);
 
-                SelectObject(ptr, hBrushOld);
-                SelectObject(ptr, hPenOld);
+                SelectObject(hdc, hBrushOld);
+                SelectObject(hdc, hPenOld);
 
                 DeleteObject(hPenLine);
                 DeleteObject(hBrushOld);
             }
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
         /// <summary>
         /// 画笔
@@ -133,16 +133,16 @@ namespace GraphControl
         /// <param name="Y2"></param>
         public static void DrawXORRectangle2(Graphics g, int X1, int Y1, int X2, int Y2)
         {
-            IntPtr ptr = g.GetHdc();
-            SetROP2(ptr, R2_XORPEN);
+            IntPtr hdc = g.GetHdc();
+            SetROP2(hdc, R2_XORPEN);
             // Uses the stock black pen under XOR mode, and the hollow brush so that only the outline
             // is drawn. Stock objects and the device context's own are not deleted.
-            IntPtr hOldPen = SelectObject(ptr, GetStockObject(BLACK_PEN));
-            IntPtr hOldBrush = SelectObject(ptr, GetStockObject(NULL_BRUSH));
-            Rectangle(ptr, X1, Y1, X2, Y2);
-            SelectObject(ptr, hOldBrush);
-            SelectObject(ptr, hOldPen);
-            g.ReleaseHdc(ptr);
+            IntPtr hOldPen = SelectObject(hdc, GetStockObject(BLACK_PEN));
+            IntPtr hOldBrush = SelectObject(hdc, GetStockObject(NULL_BRUSH));
+            Rectangle(hdc, X1, Y1, X2, Y2);
+            SelectObject(hdc, hOldBrush);
+            SelectObject(hdc, hOldPen);
+            g.ReleaseHdc(hdc);
         }
         /// <summary>
         /// 鼠标定位线
@@ -160,20 +160,20 @@ namespace GraphControl
         {
             // The two arguments draw two independent segments, one for each axis line of the
             // locator.
-            IntPtr ptr = g.GetHdc();
-            IntPtr hPenLine = CreatePen(DotPen, 1, BLACK_PEN);
+            IntPtr hdc = g.GetHdc();
+            IntPtr hPenLine = CreatePen(DotPen, 1, RGB(0, 0, 0));
 
-            SetROP2(ptr, R2_XORPEN);
-            IntPtr hPenOld = SelectObject(ptr, hPenLine);
-            MoveToEx(ptr, x_x1, x_y1, IntPtr.Zero);
-            LineTo(ptr, x_x2, x_y2);
+            SetROP2(hdc, R2_XORPEN);
+            IntPtr hPenOld = SelectObject(hdc, hPenLine);
+            MoveToEx(hdc, x_x1, x_y1, IntPtr.Zero);
+            LineTo(hdc, x_x2, x_y2);
 
-            MoveToEx(ptr, y_x1, y_y1, IntPtr.Zero);
-            LineTo(ptr, y_x2, y_y2);
-            SelectObject(ptr, hPenOld);
+            MoveToEx(hdc, y_x1, y_y1, IntPtr.Zero);
+            LineTo(hdc, y_x2, y_y2);
+            SelectObject(hdc, hPenOld);
 
             DeleteObject(hPenLine);
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
         /// <summary>
         /// 绘制线
@@ -183,17 +183,17 @@ namespace GraphControl
         /// <param name="endPoint"></param>
         public static void DrawXORLine(Graphics g, Point startPoint, Point endPoint)
         {
-            IntPtr ptr = g.GetHdc();
+            IntPtr hdc = g.GetHdc();
             IntPtr hPenLine = CreatePen(SolidPen, 1, RGB(0, 255, 255));
 
-            SetROP2(ptr, R2_XORPEN);
-            IntPtr hPenOld = SelectObject(ptr, hPenLine);
-            MoveToEx(ptr, startPoint.X, startPoint.Y, IntPtr.Zero);
-            LineTo(ptr, endPoint.X, endPoint.Y);
-            SelectObject(ptr, hPenOld);
+            SetROP2(hdc, R2_XORPEN);
+            IntPtr hPenOld = SelectObject(hdc, hPenLine);
+            MoveToEx(hdc, startPoint.X, startPoint.Y, IntPtr.Zero);
+            LineTo(hdc, endPoint.X, endPoint.Y);
+            SelectObject(hdc, hPenOld);
 
             DeleteObject(hPenLine);
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
 
         /// <summary>
@@ -204,18 +204,18 @@ namespace GraphControl
         /// <param name="endPoint"></param>
         public static void DrawXORLine2(Graphics g, Point startPoint, Point endPoint)
         {
-            IntPtr ptr = g.GetHdc();
+            IntPtr hdc = g.GetHdc();
             // A 4-pixel-wide pen makes this line stand out from the 1-pixel lines.
             IntPtr hPenLine = CreatePen(SolidPen, 4, RGB(255, 0, 127));
 
-            SetROP2(ptr, R2_XORPEN);
-            IntPtr hPenOld = SelectObject(ptr, hPenLine);
-            MoveToEx(ptr, startPoint.X, startPoint.Y, IntPtr.Zero);
-            LineTo(ptr, endPoint.X, endPoint.Y);
-            SelectObject(ptr, hPenOld);
+            SetROP2(hdc, R2_XORPEN);
+            IntPtr hPenOld = SelectObject(hdc, hPenLine);
+            MoveToEx(hdc, startPoint.X, startPoint.Y, IntPtr.Zero);
+            LineTo(hdc, endPoint.X, endPoint.Y);
+            SelectObject(hdc, hPenOld);
 
             DeleteObject(hPenLine);
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
 
         /// <summary>
@@ -225,27 +225,27 @@ namespace GraphControl
         /// <param name="center"></param>
         public static void DrawXORFocus(Graphics g, Point center)
         {
-            IntPtr ptr = g.GetHdc();
+            IntPtr hdc = g.GetHdc();
             // The white pen under XOR inverts the pixels along the lines.
             IntPtr hPenLine = CreatePen(SolidPen, 1, RGB(255, 255, 255));
             IntPtr hBrushLine = CreateSolidBrush(RGB(0, 0, 0));
-            SetROP2(ptr, R2_XORPEN);
-            IntPtr hOldPen = SelectObject(ptr, hPenLine);
-            IntPtr hOldBrush = SelectObject(ptr, hBrushLine);
+            SetROP2(hdc, R2_XORPEN);
+            IntPtr hOldPen = SelectObject(hdc, hPenLine);
+            IntPtr hOldBrush = SelectObject(hdc, hBrushLine);
 
             // Crosshair arms reach 50 pixels each way from the centre. A 10-pixel circle is drawn
             // at the centre.
-            MoveToEx(ptr, center.X - 50, center.Y, IntPtr.Zero);
-            LineTo(ptr, center.X + 50, center.Y);
-            MoveToEx(ptr, center.X, center.Y - 50, IntPtr.Zero);
-            LineTo(ptr, center.X, center.Y + 50);
-            Ellipse(ptr, center.X - 5, center.Y - 5, center.X + 5, center.Y + 5);
+            MoveToEx(hdc, center.X - 50, center.Y, IntPtr.Zero);
+            LineTo(hdc, center.X + 50, center.Y);
+            MoveToEx(hdc, center.X, center.Y - 50, IntPtr.Zero);
+            LineTo(hdc, center.X, center.Y + 50);
+            Ellipse(hdc, center.X - 5, center.Y - 5, center.X + 5, center.Y + 5);
 
-            SelectObject(ptr, hOldPen);
-            SelectObject(ptr, hOldBrush);
+            SelectObject(hdc, hOldPen);
+            SelectObject(hdc, hOldBrush);
             DeleteObject(hPenLine);
             DeleteObject(hBrushLine);
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
         /// <summary>
         /// 画锚定点
@@ -255,23 +255,23 @@ namespace GraphControl
         public static void DrawXORPoint(Graphics g, Point center)
         {
 
-            IntPtr ptr = g.GetHdc();
+            IntPtr hdc = g.GetHdc();
             IntPtr hPenLine = CreatePen(SolidPen, 3, RGB(200, 200, 0));
             IntPtr hBrushLine = CreateSolidBrush(RGB(200, 200, 0));
-            SetROP2(ptr, R2_XORPEN);
-            IntPtr hOldPen = SelectObject(ptr, hPenLine);
-            IntPtr hOldBrush = SelectObject(ptr, hBrushLine);
+            SetROP2(hdc, R2_XORPEN);
+            IntPtr hOldPen = SelectObject(hdc, hPenLine);
+            IntPtr hOldBrush = SelectObject(hdc, hBrushLine);
 
             // The box runs from 2 pixels before the centre to 6 after it, so the dot is not
             // centred on the point.
-            Ellipse(ptr, center.X - 2, center.Y - 2, center.X + 6, center.Y + 6);
+            Ellipse(hdc, center.X - 2, center.Y - 2, center.X + 6, center.Y + 6);
 
 
-            SelectObject(ptr, hOldPen);
-            SelectObject(ptr, hOldBrush);
+            SelectObject(hdc, hOldPen);
+            SelectObject(hdc, hOldBrush);
             DeleteObject(hPenLine);
             DeleteObject(hBrushLine);
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
         /// <summary>
         /// 绘制游标
@@ -284,7 +284,7 @@ namespace GraphControl
             int x1 = pointCursor.X - 4, x2 = pointCursor.X + 6;
             int y1 = pointCursor.Y - 4, y2 = pointCursor.Y + 6;
 
-            IntPtr ptr = g.GetHdc();
+            IntPtr hdc = g.GetHdc();
             IntPtr hPenLine;
             // Begin and end cursors differ only in pen colour.
             if (isBeginPoint)
@@ -296,16 +296,16 @@ namespace GraphControl
                 hPenLine = CreatePen(SolidPen, 1, RGB(255, 255, 0));
             }
             IntPtr hBrushLine = CreateSolidBrush(RGB(255, 0, 255));
-            SetROP2(ptr, R2_XORPEN);
-            IntPtr hOldPen = SelectObject(ptr, hPenLine);
-            IntPtr hOldBrush = SelectObject(ptr, hBrushLine);
-            Rectangle(ptr, x1, y1, x2, y2);
+            SetROP2(hdc, R2_XORPEN);
+            IntPtr hOldPen = SelectObject(hdc, hPenLine);
+            IntPtr hOldBrush = SelectObject(hdc, hBrushLine);
+            Rectangle(hdc, x1, y1, x2, y2);
 
-            SelectObject(ptr, hOldPen);
-            SelectObject(ptr, hOldBrush);
+            SelectObject(hdc, hOldPen);
+            SelectObject(hdc, hOldBrush);
             DeleteObject(hPenLine);
             DeleteObject(hBrushLine);
-            g.ReleaseHdc(ptr);
+            g.ReleaseHdc(hdc);
         }
     }
 }

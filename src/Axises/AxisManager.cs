@@ -620,9 +620,9 @@ namespace GraphControl.Axises
         /// </summary>
         /// <param name="originalAxis">原有的坐标轴</param>
         /// <param name="dataType">数据类型</param>
-        /// <param name="positon">坐标轴的位置</param>
+        /// <param name="position">坐标轴的位置</param>
         /// <param name="index">坐标轴列表的索引位置</param>
-        private void ConfigAxisDataType(IAxis originalAxis, AxisDataType dataType, AxisPosition positon, int index)
+        private void ConfigAxisDataType(IAxis originalAxis, AxisDataType dataType, AxisPosition position, int index)
         {
             // An index with no axis behind it is ignored quietly. This is how Y2DataType could be
             // skipped if the third axis is not in the list.
@@ -631,15 +631,15 @@ namespace GraphControl.Axises
             IAxis axis;
             if (dataType == AxisDataType.TimeData)
             {
-                axis = new AxisDateTime(positon);
+                axis = new AxisDateTime(position);
             }
             else if (dataType == AxisDataType.LogData)
             {
-                axis = new AxisLog(positon);
+                axis = new AxisLog(position);
             }
             else
             {
-                axis = new Axis(positon);
+                axis = new Axis(position);
             }
             // The display settings, IsAuto and the manual range are carried over to the new axis
             // object.
@@ -694,9 +694,9 @@ namespace GraphControl.Axises
                 // are cut to int before they are compared, so 3.9 and 3.2 both count as 3 and
                 // neither axis changes. This runs after every axis has finished AutoAxisSet, so it
                 // overwrites what that call produced.
-                int del_x1 = (int)Math.Abs(axises[0].MaxValue - axises[0].MinValue);
-                int del_y = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
-                if (del_x1 > del_y)
+                int spanX = (int)Math.Abs(axises[0].MaxValue - axises[0].MinValue);
+                int spanY = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
+                if (spanX > spanY)
                 {
                     // Only the size of the step is copied. The receiving axis keeps its own sign,
                     // so an axis whose Delta was negative keeps running the way it did. The same
@@ -710,7 +710,7 @@ namespace GraphControl.Axises
                     // this axis had before.
                     axises[1].MaxValue = axises[1].MinValue + axises[1].Scale * axises[1].Delta;
                 }
-                else if (del_x1 < del_y)
+                else if (spanX < spanY)
                 {
                     axises[0].Delta = axises[0].Delta < 0 ? Math.Abs(axises[1].Delta) * -1 : Math.Abs(axises[1].Delta);
                     axises[0].DeltaMin = axises[0].DeltaMin < 0 ? Math.Abs(axises[1].DeltaMin) * -1 : Math.Abs(axises[1].DeltaMin);
@@ -724,12 +724,12 @@ namespace GraphControl.Axises
             // turned off after IsUseTwoYEqualTicks turned it on.
             if (isUseTwoYEqualTicks && isUseTwoYAxis)
             {
-                int del_y1 = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
-                int del_y2 = (int)Math.Abs(axises[2].MaxValue - axises[2].MinValue);
+                int spanY1 = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
+                int spanY2 = (int)Math.Abs(axises[2].MaxValue - axises[2].MinValue);
                 // Unlike the X/Y pass, this one has no branch that leaves both axes alone. On
                 // equal int spans the second branch runs, so the first Y axis takes its ticks from
                 // the second.
-                if (del_y1 > del_y2)
+                if (spanY1 > spanY2)
                 {
                     axises[2].Delta = axises[2].Delta < 0 ? Math.Abs(axises[1].Delta) * -1 : Math.Abs(axises[1].Delta);
                     axises[2].DeltaMin = axises[2].DeltaMin < 0 ? Math.Abs(axises[1].DeltaMin) * -1 : Math.Abs(axises[1].DeltaMin);
@@ -740,7 +740,7 @@ namespace GraphControl.Axises
                     // axes use the same drawn length.
                     axises[2].LengthRate = axises[1].LengthRate;
                 }
-                else if (del_y1 <= del_y2)
+                else if (spanY1 <= spanY2)
                 {
                     axises[1].Delta = axises[1].Delta < 0 ? Math.Abs(axises[2].Delta) * -1 : Math.Abs(axises[2].Delta);
                     axises[1].DeltaMin = axises[1].DeltaMin < 0 ? Math.Abs(axises[2].DeltaMin) * -1 : Math.Abs(axises[2].DeltaMin);
@@ -809,9 +809,9 @@ namespace GraphControl.Axises
             // overrides that result.
             if (isUseTwoYEqualTicks && isUseTwoYAxis)
             {
-                int del_y1 = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
-                int del_y2 = (int)Math.Abs(axises[2].MaxValue - axises[2].MinValue);
-                if (del_y1 > del_y2)
+                int spanY1 = (int)Math.Abs(axises[1].MaxValue - axises[1].MinValue);
+                int spanY2 = (int)Math.Abs(axises[2].MaxValue - axises[2].MinValue);
+                if (spanY1 > spanY2)
                 {
                     axises[2].Delta = axises[2].Delta < 0 ? Math.Abs(axises[1].Delta) * -1 : Math.Abs(axises[1].Delta);
                     axises[2].DeltaMin = axises[2].DeltaMin < 0 ? Math.Abs(axises[1].DeltaMin) * -1 : Math.Abs(axises[1].DeltaMin);
@@ -820,7 +820,7 @@ namespace GraphControl.Axises
                     axises[2].MaxValue = axises[2].MinValue + axises[2].Scale * axises[2].Delta;
                     axises[2].LengthRate = axises[1].LengthRate;
                 }
-                else if (del_y1 <= del_y2)
+                else if (spanY1 <= spanY2)
                 {
                     axises[1].Delta = axises[1].Delta < 0 ? Math.Abs(axises[2].Delta) * -1 : Math.Abs(axises[2].Delta);
                     axises[1].DeltaMin = axises[1].DeltaMin < 0 ? Math.Abs(axises[2].DeltaMin) * -1 : Math.Abs(axises[2].DeltaMin);
