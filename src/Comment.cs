@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using GraphControl.Interface;
 using System.Drawing;
 using System.Windows.Forms;
@@ -227,7 +226,7 @@ namespace GraphControl
             // does not shift the indexes still to be visited.
             for (int i = elementList.Count - 1; i >= 0; i--)
             {
-                if (elementList.ElementAt(i).text == "") elementList.RemoveAt(i);
+                if (elementList[i].text == "") elementList.RemoveAt(i);
             }
             #endregion
         }
@@ -259,7 +258,7 @@ namespace GraphControl
                   Font font = new Font(comFont.FontFamily,comFont.Size, comFont.Style);
                   // Script runs use 60% of the comment font size; a 10pt font gives 6pt scripts.
                   // The style is not carried over.
-                  Font font2 = new Font(comFont.FontFamily, comFont.Size * 0.6f);
+                  Font scriptFont = new Font(comFont.FontFamily, comFont.Size * 0.6f);
                   SolidBrush brush = new SolidBrush(comColor);
 
 
@@ -269,7 +268,7 @@ namespace GraphControl
                 // Height starts at one line and grows with each line break and each script run, so
                 // comRect covers raised and lowered text.
                 float height = font.Height;
-                float widthtemp =0;
+                float lineWidth =0;
 
                 PointF pointTemp = new PointF();
                 pointTemp.X = point.X;
@@ -283,10 +282,10 @@ namespace GraphControl
                         case StringType.CR:
                             {
                                 // A line break moves down one full line and returns to the left
-                                // edge. widthtemp resets, so width ends up as the widest line.
+                                // edge. lineWidth resets, so width ends up as the widest line.
                                 pointTemp.Y += font.Height;
                                 pointTemp.X = point.X;
-                                widthtemp = 0;
+                                lineWidth = 0;
                                 height += font.Height;
                                 break;
                             }
@@ -297,9 +296,9 @@ namespace GraphControl
                                 // of one sixth of the script font height. GenericTypographic
                                 // measures without the default padding, so the runs sit close
                                 // together.
-                                pointTemp.X = pointTemp.X + g.MeasureString(ele.text, font, Int32.MaxValue, StringFormat.GenericTypographic).Width + font2.Height / 6;
-                                widthtemp += g.MeasureString(ele.text, font, Int32.MaxValue, StringFormat.GenericTypographic).Width + font2.Height / 6;
-                                if (widthtemp > width) width = widthtemp;
+                                pointTemp.X = pointTemp.X + g.MeasureString(ele.text, font, Int32.MaxValue, StringFormat.GenericTypographic).Width + scriptFont.Height / 6;
+                                lineWidth += g.MeasureString(ele.text, font, Int32.MaxValue, StringFormat.GenericTypographic).Width + scriptFont.Height / 6;
+                                if (lineWidth > width) width = lineWidth;
                                 break;
                             }
                         case StringType.SUBSCIPT:
@@ -307,12 +306,12 @@ namespace GraphControl
                                 // Subscript is drawn three quarters of a line lower. Y is then
                                 // restored so the next run stays on the base line.
                                 pointTemp.Y += font.Height * 3 / 4;
-                                g.DrawString(ele.text, font2, brush, pointTemp);
-                                pointTemp.X = pointTemp.X + g.MeasureString(ele.text, font2, Int32.MaxValue, StringFormat.GenericTypographic).Width;
+                                g.DrawString(ele.text, scriptFont, brush, pointTemp);
+                                pointTemp.X = pointTemp.X + g.MeasureString(ele.text, scriptFont, Int32.MaxValue, StringFormat.GenericTypographic).Width;
                                 pointTemp.Y -= font.Height * 3 / 4;
-                                widthtemp += g.MeasureString(ele.text, font2, Int32.MaxValue, StringFormat.GenericTypographic).Width;
-                                height += font2.Height;
-                                if (widthtemp > width) width = widthtemp;
+                                lineWidth += g.MeasureString(ele.text, scriptFont, Int32.MaxValue, StringFormat.GenericTypographic).Width;
+                                height += scriptFont.Height;
+                                if (lineWidth > width) width = lineWidth;
                                 break;
                             }
                         case StringType.SUPERSCRIPT:
@@ -321,13 +320,13 @@ namespace GraphControl
                                 // comRect up by the same amount so the raised text stays inside
                                 // it.
                                 pointTemp.Y -= font.Height / 8;
-                                g.DrawString(ele.text, font2, brush, pointTemp);
-                                pointTemp.X = pointTemp.X + g.MeasureString(ele.text, font2, Int32.MaxValue, StringFormat.GenericTypographic).Width;
+                                g.DrawString(ele.text, scriptFont, brush, pointTemp);
+                                pointTemp.X = pointTemp.X + g.MeasureString(ele.text, scriptFont, Int32.MaxValue, StringFormat.GenericTypographic).Width;
                                 pointTemp.Y += font.Height / 8;
-                                widthtemp += g.MeasureString(ele.text, font2, Int32.MaxValue, StringFormat.GenericTypographic).Width;
+                                lineWidth += g.MeasureString(ele.text, scriptFont, Int32.MaxValue, StringFormat.GenericTypographic).Width;
                                 y1 -= font.Height / 8;
                                 height += font.Height / 8;
-                                if (widthtemp > width) width = widthtemp;
+                                if (lineWidth > width) width = lineWidth;
                                 break;
                             }
                     }
@@ -340,7 +339,7 @@ namespace GraphControl
                 comRect = new Rectangle((int)(x1 + point.X), (int)(y1 + point.Y), (int)width, (int)height);
 
                 font.Dispose();
-                font2.Dispose();
+                scriptFont.Dispose();
                 brush.Dispose();
             }
             catch { }//any exception occured while drawing, just ignore it

@@ -50,14 +50,14 @@ namespace GraphControl.Comments
                 pointF.Y = comPointF.Y;
                 // The fonts and brush are built on each call and disposed after drawing; an
                 // exception skips that disposal.
-                Font comFont1 = new Font(comFont.FontFamily, comFont.Size, comFont.Style);
+                Font font = new Font(comFont.FontFamily, comFont.Size, comFont.Style);
                 Font smallFont = new Font(comFont.FontFamily, comFont.Size * 0.6f);
                 SolidBrush brush = new SolidBrush(comColor);
 
                 float comX = 0;
                 float comY = 0;
                 float comW = 0;
-                float comH = comFont1.Height;
+                float comH = font.Height;
                 float comH1 = 0;
 
                 // The anchor moves to the origin, then a 270 degree turn makes local +X run up the
@@ -70,16 +70,16 @@ namespace GraphControl.Comments
                     switch (element.strType)
                     {
                         case StringType.CR:
-                            txtPointF.Y += comFont1.Height;
+                            txtPointF.Y += font.Height;
                             txtPointF.X = 0;
                             comH1 = 0;
-                            comH += comFont1.Height;
+                            comH += font.Height;
                             break;
                         case StringType.NORMAL:
-                            g.DrawString(element.text, comFont1, brush, txtPointF);
+                            g.DrawString(element.text, font, brush, txtPointF);
                             // Typographic measuring removes GDI+ padding; a sixth of the small
                             // font height is added back as a gap between runs.
-                            txtPointF.X = txtPointF.X + g.MeasureString(element.text, comFont1, int.MaxValue, StringFormat.GenericTypographic).Width +smallFont.Height/6;
+                            txtPointF.X = txtPointF.X + g.MeasureString(element.text, font, int.MaxValue, StringFormat.GenericTypographic).Width +smallFont.Height/6;
                             comH1 = txtPointF.X;
                             if (comH1 > comW)
                                 comW = comH1;
@@ -87,27 +87,27 @@ namespace GraphControl.Comments
                         case StringType.SUBSCIPT:
                             // A subscript drops by 7/8 of the main line height and is restored
                             // afterwards, so the next run keeps the baseline.
-                            txtPointF.Y +=comFont1.Height* 7 / 8;
+                            txtPointF.Y +=font.Height* 7 / 8;
                             g.DrawString(element.text, smallFont, brush, txtPointF);
                             // Backing up by the small font height pulls the following text toward
                             // the subscript.
                             txtPointF.X = txtPointF.X + g.MeasureString(element.text, smallFont, int.MaxValue, StringFormat.GenericTypographic).Width -smallFont.Height ;
-                            txtPointF.Y -=comFont1.Height* 7 / 8;
+                            txtPointF.Y -=font.Height* 7 / 8;
                             comH1 = txtPointF.X ;
                             comH += smallFont.Height;
                             if (comH1 > comW)
                                 comW = comH1;
                             break;
                         case StringType.SUPERSCRIPT:
-                            txtPointF.Y -= comFont1.Height/8;
+                            txtPointF.Y -= font.Height/8;
                             g.DrawString(element.text, smallFont, brush, txtPointF);
                             txtPointF.X = txtPointF.X + g.MeasureString(element.text, smallFont, int.MaxValue, StringFormat.GenericTypographic).Width;
-                            txtPointF.Y += comFont1.Height/8 ;
+                            txtPointF.Y += font.Height/8 ;
                             comH1 = txtPointF.X;
                             // A superscript raises the reserved area by an eighth of the line
                             // height; comH grows by an eighth of the font size.
-                            comY -= comFont1.Height / 8;
-                            comH += comFont1.Size*1f/8;
+                            comY -= font.Height / 8;
+                            comH += font.Size*1f/8;
                             if (comH1 > comW)
                                 comW = comH1;
                             break;
@@ -122,7 +122,7 @@ namespace GraphControl.Comments
                 ComRect = new Rectangle((int)(comY + pointF.X), (int)(-comX - comW + pointF.Y),
                     (int)(comH), (int)comW);
 
-                comFont1.Dispose();
+                font.Dispose();
                 smallFont.Dispose();
                 brush.Dispose();
             }
