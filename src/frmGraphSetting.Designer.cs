@@ -637,7 +637,7 @@ namespace GraphControl
             this.xMax_txt.Name = "xMax_txt";
             this.xMax_txt.Size = new System.Drawing.Size(86, 21);
             this.xMax_txt.TabIndex = 16;
-            this.xMax_txt.Validating += new System.ComponentModel.CancelEventHandler(this.yMin_txt_Validating);
+            this.xMax_txt.Validating += new System.ComponentModel.CancelEventHandler(this.range_txt_Validating);
             // 
             // label11
             // 
@@ -655,7 +655,7 @@ namespace GraphControl
             this.xMin_txt.Name = "xMin_txt";
             this.xMin_txt.Size = new System.Drawing.Size(86, 21);
             this.xMin_txt.TabIndex = 13;
-            this.xMin_txt.Validating += new System.ComponentModel.CancelEventHandler(this.yMin_txt_Validating);
+            this.xMin_txt.Validating += new System.ComponentModel.CancelEventHandler(this.range_txt_Validating);
             // 
             // xRange_chk
             // 
@@ -807,7 +807,7 @@ namespace GraphControl
             this.yMax_txt.Name = "yMax_txt";
             this.yMax_txt.Size = new System.Drawing.Size(86, 21);
             this.yMax_txt.TabIndex = 16;
-            this.yMax_txt.Validating += new System.ComponentModel.CancelEventHandler(this.yMin_txt_Validating);
+            this.yMax_txt.Validating += new System.ComponentModel.CancelEventHandler(this.range_txt_Validating);
             // 
             // label12
             // 
@@ -825,7 +825,7 @@ namespace GraphControl
             this.yMin_txt.Name = "yMin_txt";
             this.yMin_txt.Size = new System.Drawing.Size(86, 21);
             this.yMin_txt.TabIndex = 13;
-            this.yMin_txt.Validating += new System.ComponentModel.CancelEventHandler(this.yMin_txt_Validating);
+            this.yMin_txt.Validating += new System.ComponentModel.CancelEventHandler(this.range_txt_Validating);
             // 
             // yRange_chk
             // 
@@ -976,7 +976,7 @@ namespace GraphControl
             this.y2Max_txt.Name = "y2Max_txt";
             this.y2Max_txt.Size = new System.Drawing.Size(86, 21);
             this.y2Max_txt.TabIndex = 26;
-            this.y2Max_txt.Validating += new System.ComponentModel.CancelEventHandler(this.yMin_txt_Validating);
+            this.y2Max_txt.Validating += new System.ComponentModel.CancelEventHandler(this.range_txt_Validating);
             // 
             // label13
             // 
@@ -994,7 +994,7 @@ namespace GraphControl
             this.y2Min_txt.Name = "y2Min_txt";
             this.y2Min_txt.Size = new System.Drawing.Size(86, 21);
             this.y2Min_txt.TabIndex = 24;
-            this.y2Min_txt.Validating += new System.ComponentModel.CancelEventHandler(this.yMin_txt_Validating);
+            this.y2Min_txt.Validating += new System.ComponentModel.CancelEventHandler(this.range_txt_Validating);
             // 
             // y2Range_chk
             // 

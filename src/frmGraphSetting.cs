@@ -68,9 +68,7 @@ namespace GraphControl
             //获取已知颜色
             // Colours are collected before InitControl, which copies constColor into every colour
             // combo.
-            Type temp = typeof(KnownColor);
-            String[] si = Enum.GetNames(temp);
-            foreach (var item in si)
+            foreach (var item in Enum.GetNames(typeof(KnownColor)))
             {
                 constColor.Add(Color.FromName(item));
             }
@@ -85,11 +83,9 @@ namespace GraphControl
             InitializeComponent();
 
             //获取已知颜色
-            Type temp = typeof(KnownColor);
             // Colours are collected before InitControl, which copies constColor into every colour
             // combo.
-            String[] si = Enum.GetNames(temp);
-            foreach (var item in si)
+            foreach (var item in Enum.GetNames(typeof(KnownColor)))
             {
                 constColor.Add(Color.FromName(item));
             }
@@ -166,8 +162,7 @@ namespace GraphControl
 
             for (int i = 0; i < allSettings.Count; i++)
             {
-                GraphSetting g1 = allSettings[i];
-                if (g1.GUID == GraphGuid)
+                if (allSettings[i].GUID == GraphGuid)
                 {
                     isContained = true;
                 }
@@ -194,15 +189,14 @@ namespace GraphControl
 
             //将默认方案添加到方案列表，并按照曲线的设置进行下拉框的创建
             solution_cbo.Items.Clear();
-            // destIndex counts this graph's schemes as they are added to the combo. boutingIndex
+            // destIndex counts this graph's schemes as they are added to the combo. usingIndex
             // keeps the combo position of the last one with BUsing set, and falls back to the last
             // scheme. Example: [A(other), B(this), C(this, BUsing)] shows [B, C] and selects 1.
             int destIndex = -1;
-            int boutingIndex = -1; //默认使用的是第几个方案
+            int usingIndex = -1; //默认使用的是第几个方案
             for (int i = 0; i < allSettings.Count; i++)
             {
-                GraphSetting g1 = allSettings[i];
-                if (g1.GUID != GraphGuid)
+                if (allSettings[i].GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -210,18 +204,18 @@ namespace GraphControl
                 destIndex++;
                 if (allSettings[i].BUsing)
                 {
-                    boutingIndex = destIndex;
+                    usingIndex = destIndex;
                 }
             }
 
-            if (boutingIndex == -1)
-                boutingIndex = destIndex;
+            if (usingIndex == -1)
+                usingIndex = destIndex;
 
             // Setting SelectedIndex raises solution_cbo_SelectedIndexChanged, which loads
             // curSetting and fills every control, so the lists must already hold their items from
             // InitControl. With no scheme for this graph the index stays -1 and curSetting is not
             // set.
-            solution_cbo.SelectedIndex = boutingIndex;
+            solution_cbo.SelectedIndex = usingIndex;
         }
 
         /// <summary>
@@ -234,10 +228,10 @@ namespace GraphControl
             {
                 // Only installed font names are listed. A stored font that is not installed gives
                 // IndexOf -1 in InitSettingValues and leaves that combo without a selection.
-                axisFont_cbo.Items.Add(_font.Name.ToString());
-                graphTitleFont_cbo.Items.Add(_font.Name.ToString());
-                legendFont_cbo.Items.Add(_font.Name.ToString());
-                graphInfoFont_cbo.Items.Add(_font.Name.ToString());
+                axisFont_cbo.Items.Add(_font.Name);
+                graphTitleFont_cbo.Items.Add(_font.Name);
+                legendFont_cbo.Items.Add(_font.Name);
+                graphInfoFont_cbo.Items.Add(_font.Name);
             }
 
             // Widths are limited to 1 to 10, and dataGridView1_SelectionChanged maps a stored 0 to
@@ -368,8 +362,7 @@ namespace GraphControl
             //插入或更新
             for (int i = 0; i < allSettings.Count; i++)
             {
-                GraphSetting g1 = allSettings[i];
-                if (g1.GUID != GraphGuid)
+                if (allSettings[i].GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -533,27 +526,27 @@ namespace GraphControl
 
         private void timeUnit_chk_CheckedChanged(object sender, EventArgs e)
         {
-            timeUnit_cbo.Enabled = timeUnit_chk.Checked ? true : false;
+            timeUnit_cbo.Enabled = timeUnit_chk.Checked;
         }
 
         private void voltUnit_chk_CheckedChanged(object sender, EventArgs e)
         {
-            voltUnit_cbo.Enabled = voltUnit_chk.Checked ? true : false;
+            voltUnit_cbo.Enabled = voltUnit_chk.Checked;
         }
 
         private void currentUnit_chk_CheckedChanged(object sender, EventArgs e)
         {
-            currentUnit_cbo.Enabled = currentUnit_chk.Checked ? true : false;
+            currentUnit_cbo.Enabled = currentUnit_chk.Checked;
         }
 
         private void frqUnit_chk_CheckedChanged(object sender, EventArgs e)
         {
-            frqUnit_cbo.Enabled = frqUnit_chk.Checked ? true : false;
+            frqUnit_cbo.Enabled = frqUnit_chk.Checked;
         }
 
         private void capacityUnit_chk_CheckedChanged(object sender, EventArgs e)
         {
-            capacityUnit_cbo.Enabled = capacityUnit_chk.Checked ? true : false;
+            capacityUnit_cbo.Enabled = capacityUnit_chk.Checked;
         }
 
         private void btn_MouseHover(object sender, EventArgs e)
@@ -700,12 +693,12 @@ namespace GraphControl
             curSetting.UnitSetting.CurrIndex = currentUnit_cbo.SelectedIndex;
             curSetting.UnitSetting.FrqIndex = frqUnit_cbo.SelectedIndex;
             curSetting.UnitSetting.ChargeIndex = capacityUnit_cbo.SelectedIndex;
-            curSetting.UnitSetting.IsUseTime = timeUnit_chk.Checked? true:false;
-            curSetting.UnitSetting.IsUseVolt = voltUnit_chk.Checked ? true : false;
-            curSetting.UnitSetting.IsUseCurr = currentUnit_chk.Checked ? true : false;
-            curSetting.UnitSetting.IsUseFrq = frqUnit_chk.Checked ? true : false;
-            curSetting.UnitSetting.IsUseCharge = capacityUnit_chk.Checked ? true : false;
-            curSetting.UnitSetting.IsAddUnitToTitle = isAddUnitToTitle.Checked ? true : false ;
+            curSetting.UnitSetting.IsUseTime = timeUnit_chk.Checked;
+            curSetting.UnitSetting.IsUseVolt = voltUnit_chk.Checked;
+            curSetting.UnitSetting.IsUseCurr = currentUnit_chk.Checked;
+            curSetting.UnitSetting.IsUseFrq = frqUnit_chk.Checked;
+            curSetting.UnitSetting.IsUseCharge = capacityUnit_chk.Checked;
+            curSetting.UnitSetting.IsAddUnitToTitle = isAddUnitToTitle.Checked;
 
             //获取标题设置
             curSetting.AllTitle.GraphTitle = graphTitle_txt.Text;
@@ -715,9 +708,9 @@ namespace GraphControl
             curSetting.AllTitle.LegendColor = (Color)legendColor_cbo.SelectedItem;
             curSetting.AllTitle.GraphInfoFont = new Font(graphInfoFont_cbo.SelectedItem.ToString(), (float)graphInfoSize_num.Value);
             curSetting.AllTitle.GraphInfoColor = (Color)graphInfoColor_cbo.SelectedItem;
-            curSetting.AllTitle.IsUseGraphTitle = graphTitle_chk.Checked ? true : false;
-            curSetting.AllTitle.IsUseLegend = legend_chk.Checked ? true : false;
-            curSetting.AllTitle.IsUseGraphInfo = graphInfo_chk.Checked ? true : false;
+            curSetting.AllTitle.IsUseGraphTitle = graphTitle_chk.Checked;
+            curSetting.AllTitle.IsUseLegend = legend_chk.Checked;
+            curSetting.AllTitle.IsUseGraphInfo = graphInfo_chk.Checked;
 
             //获取X轴设置
             curSetting.AxisList[0].TitleText = xTitle_txt.Text;
@@ -729,9 +722,9 @@ namespace GraphControl
             curSetting.AxisList[0].AxisTitleColor = (Color)xTitleColor_cbo.SelectedItem;
             curSetting.AxisList[0].AxisColor = (Color)xAxisColor_cbo.SelectedItem;
             curSetting.AxisList[0].ProcessArrayIndex = xProcess_cbo.SelectedIndex;
-            curSetting.AxisList[0].IsUseRange = xRange_chk.Checked ? true : false;
-            curSetting.AxisList[0].IsUseProcess = xProcess_chk.Checked ? true : false;
-            curSetting.AxisList[0].IsReverse = xReverse_chk.Checked ? true : false;
+            curSetting.AxisList[0].IsUseRange = xRange_chk.Checked;
+            curSetting.AxisList[0].IsUseProcess = xProcess_chk.Checked;
+            curSetting.AxisList[0].IsReverse = xReverse_chk.Checked;
             // The log scale is the last process entry while processing is on. With four entries,
             // for example, index 3 sets IsLog.
             if (xProcess_chk.Checked && xProcess_cbo.SelectedIndex == xProcess_cbo.Items.Count - 1)
@@ -753,9 +746,9 @@ namespace GraphControl
             curSetting.AxisList[1].AxisTitleColor = (Color)yTitleColor_cbo.SelectedItem;
             curSetting.AxisList[1].AxisColor = (Color)yAxisColor_cbo.SelectedItem;
             curSetting.AxisList[1].ProcessArrayIndex = yProcess_cbo.SelectedIndex;
-            curSetting.AxisList[1].IsUseRange = yRange_chk.Checked ? true : false;
-            curSetting.AxisList[1].IsUseProcess = yProcess_chk.Checked ? true : false;
-            curSetting.AxisList[1].IsReverse = yReverse_chk.Checked ? true : false;
+            curSetting.AxisList[1].IsUseRange = yRange_chk.Checked;
+            curSetting.AxisList[1].IsUseProcess = yProcess_chk.Checked;
+            curSetting.AxisList[1].IsReverse = yReverse_chk.Checked;
             if (yProcess_chk.Checked && yProcess_cbo.SelectedIndex == yProcess_cbo.Items.Count - 1)
             {
                 curSetting.AxisList[1].IsLog = true;
@@ -774,9 +767,9 @@ namespace GraphControl
             curSetting.AxisList[2].AxisTitleColor = (Color)y2TitleColor_cbo.SelectedItem;
             curSetting.AxisList[2].AxisColor = (Color)y2AxisColor_cbo.SelectedItem;
             curSetting.AxisList[2].ProcessArrayIndex = y2Process_cbo.SelectedIndex;
-            curSetting.AxisList[2].IsUseRange = y2Range_chk.Checked ? true : false;
-            curSetting.AxisList[2].IsUseProcess = y2Process_chk.Checked ? true : false;
-            curSetting.AxisList[2].IsReverse = y2Reverse_chk.Checked ? true : false;
+            curSetting.AxisList[2].IsUseRange = y2Range_chk.Checked;
+            curSetting.AxisList[2].IsUseProcess = y2Process_chk.Checked;
+            curSetting.AxisList[2].IsReverse = y2Reverse_chk.Checked;
 
             if (y2Process_chk.Checked && y2Process_cbo.SelectedIndex == y2Process_cbo.Items.Count - 1)
             {
@@ -851,12 +844,12 @@ namespace GraphControl
             currentUnit_cbo.SelectedIndex = curSetting.UnitSetting.CurrIndex;
             frqUnit_cbo.SelectedIndex = curSetting.UnitSetting.FrqIndex;
             capacityUnit_cbo.SelectedIndex = curSetting.UnitSetting.ChargeIndex;
-            timeUnit_chk.Checked = curSetting.UnitSetting.IsUseTime ? true : false;
-            voltUnit_chk.Checked = curSetting.UnitSetting.IsUseVolt ? true : false;
-            currentUnit_chk.Checked = curSetting.UnitSetting.IsUseCurr ? true : false;
-            frqUnit_chk.Checked = curSetting.UnitSetting.IsUseFrq ? true : false;
-            capacityUnit_chk.Checked = curSetting.UnitSetting.IsUseCharge ? true : false;
-            isAddUnitToTitle.Checked = curSetting.UnitSetting.IsAddUnitToTitle ? true : false;
+            timeUnit_chk.Checked = curSetting.UnitSetting.IsUseTime;
+            voltUnit_chk.Checked = curSetting.UnitSetting.IsUseVolt;
+            currentUnit_chk.Checked = curSetting.UnitSetting.IsUseCurr;
+            frqUnit_chk.Checked = curSetting.UnitSetting.IsUseFrq;
+            capacityUnit_chk.Checked = curSetting.UnitSetting.IsUseCharge;
+            isAddUnitToTitle.Checked = curSetting.UnitSetting.IsAddUnitToTitle;
 
             //初始化标题
             graphTitle_txt.Text = curSetting.AllTitle.GraphTitle;
@@ -873,9 +866,9 @@ namespace GraphControl
             graphInfoSize_num.Value = (decimal)curSetting.AllTitle.GraphInfoFont.Size;
             graphInfoColor_cbo.SelectedItem = curSetting.AllTitle.GraphInfoColor;
             graphInfoColor_cbo.SelectedIndex = graphInfoColor_cbo.Items.IndexOf(Color.FromName(curSetting.AllTitle.GraphInfoColor.Name));
-            graphTitle_chk.Checked = curSetting.AllTitle.IsUseGraphTitle ? true : false;
-            legend_chk.Checked = curSetting.AllTitle.IsUseLegend ? true : false;
-            graphInfo_chk.Checked = curSetting.AllTitle.IsUseGraphInfo? true : false;
+            graphTitle_chk.Checked = curSetting.AllTitle.IsUseGraphTitle;
+            legend_chk.Checked = curSetting.AllTitle.IsUseLegend;
+            graphInfo_chk.Checked = curSetting.AllTitle.IsUseGraphInfo;
 
             //初始化X轴
             xTitle_txt.Text = curSetting.AxisList[0].TitleText;
@@ -884,9 +877,9 @@ namespace GraphControl
             xTitleColor_cbo.SelectedIndex = xTitleColor_cbo.Items.IndexOf(Color.FromName(curSetting.AxisList[0].AxisTitleColor.Name));
             xProcess_cbo.SelectedIndex = curSetting.AxisList[0].ProcessArrayIndex;
             xAxisColor_cbo.SelectedIndex = xAxisColor_cbo.Items.IndexOf(Color.FromName(curSetting.AxisList[0].AxisColor.Name));
-            xRange_chk.Checked = curSetting.AxisList[0].IsUseRange ? true : false;
-            xProcess_chk.Checked = curSetting.AxisList[0].IsUseProcess ? true : false;
-            xReverse_chk.Checked = curSetting.AxisList[0].IsReverse ? true : false;
+            xRange_chk.Checked = curSetting.AxisList[0].IsUseRange;
+            xProcess_chk.Checked = curSetting.AxisList[0].IsUseProcess;
+            xReverse_chk.Checked = curSetting.AxisList[0].IsReverse;
             // A log scale is shown as processing on with the last process entry selected, in place
             // of the stored ProcessArrayIndex.
             if (curSetting.AxisList[0].IsLog)
@@ -904,9 +897,9 @@ namespace GraphControl
             yTitleColor_cbo.SelectedIndex = yTitleColor_cbo.Items.IndexOf(Color.FromName(curSetting.AxisList[1].AxisTitleColor.Name));
             yProcess_cbo.SelectedIndex = curSetting.AxisList[1].ProcessArrayIndex;
             yAxisColor_cbo.SelectedIndex = yAxisColor_cbo.Items.IndexOf(Color.FromName(curSetting.AxisList[1].AxisColor.Name));
-            yRange_chk.Checked = curSetting.AxisList[1].IsUseRange ? true : false;
-            yProcess_chk.Checked = curSetting.AxisList[1].IsUseProcess ? true : false;
-            yReverse_chk.Checked = curSetting.AxisList[1].IsReverse ? true : false;
+            yRange_chk.Checked = curSetting.AxisList[1].IsUseRange;
+            yProcess_chk.Checked = curSetting.AxisList[1].IsUseProcess;
+            yReverse_chk.Checked = curSetting.AxisList[1].IsReverse;
             if (curSetting.AxisList[1].IsLog)
             {
                 // The flag is written back to the scheme, so the checkbox set from it just below
@@ -914,7 +907,7 @@ namespace GraphControl
                 curSetting.AxisList[1].IsUseProcess = true;
                 yProcess_cbo.SelectedIndex = yProcess_cbo.Items.Count - 1;
             }
-            yProcess_chk.Checked = curSetting.AxisList[1].IsUseProcess ? true : false;
+            yProcess_chk.Checked = curSetting.AxisList[1].IsUseProcess;
             yGrid_chk.Checked = (curSetting.AxisList[1].IsGrid);
             yZeroLine_chk.Checked = (curSetting.AxisList[1].IsZeroLine);
 
@@ -926,14 +919,14 @@ namespace GraphControl
             y2Process_cbo.SelectedIndex = curSetting.AxisList[2].ProcessArrayIndex;
             y2AxisColor_cbo.SelectedIndex = y2AxisColor_cbo.Items.IndexOf(Color.FromName(curSetting.AxisList[2].AxisColor.Name));
             y2Range_chk.Checked = (curSetting.AxisList[2].IsUseRange);
-            y2Process_chk.Checked = curSetting.AxisList[2].IsUseProcess ? true : false;
+            y2Process_chk.Checked = curSetting.AxisList[2].IsUseProcess;
             y2Reverse_chk.Checked = (curSetting.AxisList[2].IsReverse);
             if (curSetting.AxisList[2].IsLog)
             { 
                 curSetting.AxisList[2].IsUseProcess = true;
                 y2Process_cbo.SelectedIndex = y2Process_cbo.Items.Count - 1;
             }
-            y2Process_chk.Checked = curSetting.AxisList[2].IsUseProcess ? true : false;
+            y2Process_chk.Checked = curSetting.AxisList[2].IsUseProcess;
             y2Grid_chk.Checked = (curSetting.AxisList[2].IsGrid);
             y2ZeroLine_chk.Checked = (curSetting.AxisList[2].IsZeroLine);
 
@@ -966,8 +959,7 @@ namespace GraphControl
             int sourceIndex = solution_cbo.SelectedIndex;
             for (int i = 0; i < allSettings.Count; i++)
             {
-                GraphSetting g1 = allSettings[i];
-                if (g1.GUID != GraphGuid)
+                if (allSettings[i].GUID != GraphGuid)
                 {
                     sourceIndex++;
                 }
@@ -990,8 +982,7 @@ namespace GraphControl
             GetCurrentSettingValues();
             for (int i = 0; i < allSettings.Count; i++)
             {
-                GraphSetting g1 = allSettings[i];
-                if (g1.GUID != GraphGuid)
+                if (allSettings[i].GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -1034,14 +1025,13 @@ namespace GraphControl
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 solution_cbo.Items.Clear();
-                foreach (var item2 in allSettings)
+                foreach (var scheme in allSettings)
                 {
-                    GraphSetting g1 = item2;
-                    if (g1.GUID != GraphGuid)
+                    if (scheme.GUID != GraphGuid)
                     {
                         continue;
                     } 
-                    solution_cbo.Items.Add(item2.Name);
+                    solution_cbo.Items.Add(scheme.Name);
                 }
                 if (solution_cbo.Items.Count > 0)
                     solution_cbo.SelectedIndex = solution_cbo.Items.Count - 1;
@@ -1073,14 +1063,13 @@ namespace GraphControl
             // selected afterwards.
             allSettings.RemoveAt(index);
             solution_cbo.Items.Clear();
-            foreach (var item2 in allSettings)
+            foreach (var scheme in allSettings)
             {
-                GraphSetting g1 = item2;
-                if (g1.GUID != GraphGuid)
+                if (scheme.GUID != GraphGuid)
                 {
                     continue;
                 }  
-                solution_cbo.Items.Add(item2.Name);
+                solution_cbo.Items.Add(scheme.Name);
             }
             if(solution_cbo.Items.Count >0 )
                 solution_cbo.SelectedIndex = solution_cbo.Items.Count - 1;
@@ -1106,13 +1095,13 @@ namespace GraphControl
                 // Renaming keeps the order, so the previous combo position is selected again.
                 int tempIndex = solution_cbo.SelectedIndex;
                 solution_cbo.Items.Clear();
-                foreach (var item2 in allSettings)
+                foreach (var scheme in allSettings)
                 {
-                    if (item2.GUID != GraphGuid)
+                    if (scheme.GUID != GraphGuid)
                     {
                         continue;
                     }
-                    solution_cbo.Items.Add(item2.Name);
+                    solution_cbo.Items.Add(scheme.Name);
                 }
                 solution_cbo.SelectedIndex = tempIndex;
             }
@@ -1359,14 +1348,14 @@ namespace GraphControl
         /// <summary>
         /// 判断输入是否为数字
         /// </summary>
-        private void yMin_txt_Validating(object sender, CancelEventArgs e)
+        private void range_txt_Validating(object sender, CancelEventArgs e)
         {
             // Shared by all six range boxes. It parses the same way as GetCurrentSettingValues, so
             // text accepted here also parses there; a box whose text does not parse keeps the focus.
             TextBox ctrl = (TextBox)sender;
             try
             {
-                double d = double.Parse(ctrl.Text);
+                double.Parse(ctrl.Text);
             }
             catch
             {
@@ -1381,7 +1370,7 @@ namespace GraphControl
         {
             // Only the exact culture name "zh-CN" keeps the Chinese texts from the designer; every
             // other culture gets English.
-            bool isCN = Thread.CurrentThread.CurrentCulture.ToString() == "zh-CN" ? true : false;
+            bool isCN = Thread.CurrentThread.CurrentCulture.ToString() == "zh-CN";
             if (isCN)
                 return;
             this.Text = "Graphic Setting";
@@ -1451,8 +1440,8 @@ namespace GraphControl
 
         private void btnReset_Click(object sender, EventArgs e)
         {
-            DialogResult TheDialogResult = MessageBox.Show(this,"确定恢复图形初始设置,恢复后需要重启软件生效", "提示", MessageBoxButtons.YesNo);
-            if (TheDialogResult != DialogResult.Yes)
+            DialogResult result = MessageBox.Show(this,"确定恢复图形初始设置,恢复后需要重启软件生效", "提示", MessageBoxButtons.YesNo);
+            if (result != DialogResult.Yes)
             {
                 return;
             }
@@ -1462,8 +1451,7 @@ namespace GraphControl
             // a restart is needed.
             for (int i = (allSettings.Count -1); i >=0 ; i--)
             {
-                GraphSetting g1 = allSettings[i];
-                if (g1.GUID != GraphGuid)
+                if (allSettings[i].GUID != GraphGuid)
                 {
                     continue;
                 }
@@ -1493,9 +1481,9 @@ namespace GraphControl
                 markColor_cbo.SelectedItem = curSetting.AllLineSetting[lineIndex].TheMarkColor;
                 // A stored width of 0 is shown as 1 because lineWidth_num and markWidth_num only
                 // accept 1 to 10. NumericUpDown throws on a value outside its range.
-                lineWidth_num.Value = (int)(curSetting.AllLineSetting[lineIndex].LineWidth == 0 ? 1 : curSetting.AllLineSetting[lineIndex].LineWidth);
+                lineWidth_num.Value = curSetting.AllLineSetting[lineIndex].LineWidth == 0 ? 1 : curSetting.AllLineSetting[lineIndex].LineWidth;
 
-                markWidth_num.Value = (int)(curSetting.AllLineSetting[lineIndex].MarkWidth == 0 ? 1 : curSetting.AllLineSetting[lineIndex].MarkWidth);
+                markWidth_num.Value = curSetting.AllLineSetting[lineIndex].MarkWidth == 0 ? 1 : curSetting.AllLineSetting[lineIndex].MarkWidth;
                 // Repaints the owner-drawn previews, which take their colours from the curve at
                 // lineIndex.
                 this.Refresh();
