@@ -1142,10 +1142,10 @@ namespace GraphControl
                     break;
                 case PointStyle.dot:
                     //画小黑点
-                    Rectangle blackdot = new Rectangle((int)(thePoint.X - 1), (int)(thePoint.Y - 1), 4, 4);
-                    SolidBrush blackdotBrush = new SolidBrush(markColor);
-                    g.FillEllipse(blackdotBrush, blackdot);
-                    blackdotBrush.Dispose();
+                    Rectangle dot = new Rectangle((int)(thePoint.X - 1), (int)(thePoint.Y - 1), 4, 4);
+                    SolidBrush dotBrush = new SolidBrush(markColor);
+                    g.FillEllipse(dotBrush, dot);
+                    dotBrush.Dispose();
                     break;
                 case PointStyle.square_empty:
                     //方框

@@ -1118,10 +1118,10 @@ namespace GraphControl.Axises
                 }
                 if (texts[i].Contains("."))
                 {
-                    int tempLength2 = texts[i].Length - texts[i].IndexOf('.') - 1;
-                    if (tempLength2 > decimalMax)
+                    int decimalLength = texts[i].Length - texts[i].IndexOf('.') - 1;
+                    if (decimalLength > decimalMax)
                     {
-                        decimalMax = tempLength2;
+                        decimalMax = decimalLength;
                     }
                 }
             }

@@ -75,55 +75,55 @@ namespace GraphControl.Comments
                         // height rather than by the sample width, so tall rows give wide
                         // triangles.
                         case PointStyle.uptriangle_empty://空心上三角
-                            PointF[] apftri0 = new PointF[3];
-                            apftri0[0] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.15f);
-                            apftri0[1] = new PointF(rect.Left + rect.Width / 2 + 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.6f);
-                            apftri0[2] = new PointF(rect.Left + rect.Width / 2 - 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.6f);
-                            g.FillPolygon(Brushes.White, apftri0);
-                            g.DrawPolygon(penMark, apftri0);
+                            PointF[] upTriangle = new PointF[3];
+                            upTriangle[0] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.15f);
+                            upTriangle[1] = new PointF(rect.Left + rect.Width / 2 + 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.6f);
+                            upTriangle[2] = new PointF(rect.Left + rect.Width / 2 - 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.6f);
+                            g.FillPolygon(Brushes.White, upTriangle);
+                            g.DrawPolygon(penMark, upTriangle);
                             break;
                         case PointStyle.uptriangle_filled://实心上三角
-                            PointF[] apftri1 = new PointF[3];
-                            apftri1[0] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.1f);
-                            apftri1[1] = new PointF(rect.Left + rect.Width / 2 + 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.7f);
-                            apftri1[2] = new PointF(rect.Left + rect.Width / 2 - 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.7f);
-                            g.FillPolygon(brushMark, apftri1);
+                            PointF[] filledUpTriangle = new PointF[3];
+                            filledUpTriangle[0] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.1f);
+                            filledUpTriangle[1] = new PointF(rect.Left + rect.Width / 2 + 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.7f);
+                            filledUpTriangle[2] = new PointF(rect.Left + rect.Width / 2 - 0.5774f * rect.Height, rect.Top + rect.Height / 2 + rect.Height * 0.3333f * 0.7f);
+                            g.FillPolygon(brushMark, filledUpTriangle);
                             break;
                         case PointStyle.downtriangle_empty://空心下三角
-                            PointF[] apftri2 = new PointF[3];
+                            PointF[] downTriangle = new PointF[3];
                             // Downward triangles put two points near the row top and the apex
                             // lower down; the filled one spans 0.1 to 0.8 of the height.
-                            apftri2[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.462f, rect.Top + rect.Height * 0.15f);
-                            apftri2[1] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.462f, rect.Top + rect.Height * 0.15f);
-                            apftri2[2] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.7f);
-                            g.FillPolygon(Brushes.White, apftri2);
-                            g.DrawPolygon(penMark, apftri2);
+                            downTriangle[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.462f, rect.Top + rect.Height * 0.15f);
+                            downTriangle[1] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.462f, rect.Top + rect.Height * 0.15f);
+                            downTriangle[2] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.7f);
+                            g.FillPolygon(Brushes.White, downTriangle);
+                            g.DrawPolygon(penMark, downTriangle);
                             break;
                         case PointStyle.downtriangle_filled://实心下三角
-                            PointF[] apftri3 = new PointF[3];
-                            apftri3[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.462f, rect.Top + rect.Height * 0.1f);
-                            apftri3[1] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.462f, rect.Top + rect.Height * 0.1f);
-                            apftri3[2] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.8f);
-                            g.FillPolygon(brushMark, apftri3);
+                            PointF[] filledDownTriangle = new PointF[3];
+                            filledDownTriangle[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.462f, rect.Top + rect.Height * 0.1f);
+                            filledDownTriangle[1] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.462f, rect.Top + rect.Height * 0.1f);
+                            filledDownTriangle[2] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.8f);
+                            g.FillPolygon(brushMark, filledDownTriangle);
                             break;
                         case PointStyle.diamond_empty://空心菱形
-                            PointF[] apftri4 = new PointF[4];
-                            apftri4[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.7f / 2, rect.Top + rect.Height * 1f / 2);
-                            apftri4[1] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.15f);
-                            apftri4[2] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.7f / 2, rect.Top + rect.Height * 1f / 2);
+                            PointF[] diamond = new PointF[4];
+                            diamond[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.7f / 2, rect.Top + rect.Height * 1f / 2);
+                            diamond[1] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.15f);
+                            diamond[2] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.7f / 2, rect.Top + rect.Height * 1f / 2);
                             // The bottom point sits on the row's lower edge, so it touches the
                             // next row.
-                            apftri4[3] = new PointF(rect.Left + rect.Width / 2, +rect.Top + rect.Height);
-                            g.FillPolygon(Brushes.White, apftri4);
-                            g.DrawPolygon(penMark, apftri4);
+                            diamond[3] = new PointF(rect.Left + rect.Width / 2, +rect.Top + rect.Height);
+                            g.FillPolygon(Brushes.White, diamond);
+                            g.DrawPolygon(penMark, diamond);
                             break;
                         case PointStyle.diamong_filled://实心菱形
-                            PointF[] apftri5 = new PointF[4];
-                            apftri5[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.8f / 2, rect.Top + rect.Height * 1f / 2);
-                            apftri5[1] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.1f);
-                            apftri5[2] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.8f / 2, rect.Top + rect.Height * 1f / 2);
-                            apftri5[3] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.9f);
-                            g.FillPolygon(brushMark, apftri5);
+                            PointF[] filledDiamond = new PointF[4];
+                            filledDiamond[0] = new PointF(rect.Left + rect.Width / 2 - rect.Height * 0.8f / 2, rect.Top + rect.Height * 1f / 2);
+                            filledDiamond[1] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.1f);
+                            filledDiamond[2] = new PointF(rect.Left + rect.Width / 2 + rect.Height * 0.8f / 2, rect.Top + rect.Height * 1f / 2);
+                            filledDiamond[3] = new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height * 0.9f);
+                            g.FillPolygon(brushMark, filledDiamond);
                             break;
                     }
                     pen.Dispose();
